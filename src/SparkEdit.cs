@@ -399,49 +399,49 @@ namespace SparkEdit
 				{
 					return;
 				}
-				string str2 = "\\picon\\";
-				if (Directory.Exists(MF.DirPath + "\\picon"))
+				string str2 = "/picon/";
+				if (Directory.Exists(MF.DirPath + "/picon"))
 				{
-					str2 = "\\picon\\";
+					str2 = "/picon/";
 				}
-				else if (Directory.Exists(MF.DirPath + "\\picons"))
+				else if (Directory.Exists(MF.DirPath + "/picons"))
 				{
-					str2 = "\\picons\\";
+					str2 = "/picons/";
 				}
-				else if (Directory.Exists(MF.DirPath + "\\icon"))
+				else if (Directory.Exists(MF.DirPath + "/icon"))
 				{
-					str2 = "\\icon\\";
+					str2 = "/icon/";
 				}
-				else if (Directory.Exists(MF.DirPath + "\\icons"))
+				else if (Directory.Exists(MF.DirPath + "/icons"))
 				{
-					str2 = "\\icons\\";
+					str2 = "/icons/";
 				}
 				MF.DirPathPic = MF.DirPath + str2;
 				MF.DirPathPicOFD = MF.DirPathPic;
 			}
 			bool flag = true;
 			string text = "";
-			if (!File.Exists(MF.DirPath + "\\sat.xml"))
+			if (!File.Exists(MF.DirPath + "/sat.xml"))
 			{
 				flag = false;
 				text += ", sat.xml";
 			}
-			if (!File.Exists(MF.DirPath + "\\tv_prog.xml"))
+			if (!File.Exists(MF.DirPath + "/tv_prog.xml"))
 			{
 				flag = false;
 				text += ", tv_prog.xml";
 			}
-			if (!File.Exists(MF.DirPath + "\\radio_prog.xml"))
+			if (!File.Exists(MF.DirPath + "/radio_prog.xml"))
 			{
 				flag = false;
 				text += ", radio_prog.xml";
 			}
-			if (!File.Exists(MF.DirPath + "\\tv_fav.xml"))
+			if (!File.Exists(MF.DirPath + "/tv_fav.xml"))
 			{
 				flag = false;
 				text += ", tv_fav.xml";
 			}
-			if (!File.Exists(MF.DirPath + "\\radio_fav.xml"))
+			if (!File.Exists(MF.DirPath + "/radio_fav.xml"))
 			{
 				flag = false;
 				text += ", radio_fav.xml";
@@ -621,13 +621,13 @@ namespace SparkEdit
 			{
 				array = this.SelectedRowsIndex();
 			}
-			string text = MF.DirPath + "\\sat.xml";
-			string text2 = MF.DirPath + "\\sat_t.xml";
-			string text3 = MF.DirPath + "\\sat_c.xml";
-			string text4 = MF.DirPath + "\\tv_prog.xml";
-			string text5 = MF.DirPath + "\\radio_prog.xml";
-			string text6 = MF.DirPath + "\\tv_fav.xml";
-			string text7 = MF.DirPath + "\\radio_fav.xml";
+			string text = MF.DirPath + "/sat.xml";
+			string text2 = MF.DirPath + "/sat_t.xml";
+			string text3 = MF.DirPath + "/sat_c.xml";
+			string text4 = MF.DirPath + "/tv_prog.xml";
+			string text5 = MF.DirPath + "/radio_prog.xml";
+			string text6 = MF.DirPath + "/tv_fav.xml";
+			string text7 = MF.DirPath + "/radio_fav.xml";
 			this.dataSet.AcceptChanges();
 			XmlDocument xmlDocument = new XmlDocument();
 			string[] array2 = new string[]

@@ -603,7 +603,7 @@ namespace SparkEdit
         {
             if (prefix != "S") return "";
             string result;
-            if (tabControl.SelectedTab.Name == "progTV") result = "0_0_0_"; else result = "0_0_1_";// type ref: tv -0, radio -1
+            if (dataSet.Tables["progRadio"].Select("tp_key = '" + tp_key + "' AND service_id = '" + SID + "' AND prefix = '" + prefix + "'").Length == 0) result = "0_0_0_"; else result = "0_0_1_";// type ref: tv -0, radio -1
             DataTable dt = dataSet.Tables["sat"];
             DataRow rowSat = dt.Select("sat_key = '" + sat_key + "' AND prefix = '" + prefix + "'")[0];
             int lon = Convert.ToInt32(rowSat["longitude"]);

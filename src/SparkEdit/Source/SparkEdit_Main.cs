@@ -448,6 +448,95 @@ namespace SparkEdit
             WorkSheet.Shapes.AddPicture(Pic, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoTrue, Left, Top, ImageWidth, ImageHeight);
         }
 
+        private void mPrint_Click(object sender, EventArgs e)
+        {
+            Excel.Application excel = new Excel.Application();
+            Excel.Worksheet sheet = (Excel.Worksheet)excel.Workbooks.Add().Worksheets[1];
+            sheet.Name = SparkEditLang.Table;
+            string[] titles = { SparkEditLang.NomPP, "", SparkEditLang.Chanel, SparkEditLang.Provider, SparkEditLang.Sat, SparkEditLang.TP, SparkEditLang.Lock, SparkEditLang.Skip };
+            for (int j = 0; j < titles.Length; j++)
+                sheet.Cells[1, j + 1] = titles[j];
+            ProgressBarStart(dgv.RowCount);
+            for (int i = 0; i < dgv.RowCount; i++)
+            {
+                ProgressBarPerformStep();
+                DataRow row = (dgv.Rows[i].DataBoundItem as DataRowView).Row;
+                string pic = DirPathPic + GetPiconName(row["sat_key"].ToString(), row["tp_key"].ToString(), row["service_id"].ToString(), row["prefix"].ToString());
+                DataRow sat = dataSet.Tables["sat"].Select("prefix = '" + row["prefix"] + "' AND sat_key = '" + row["sat_key"] + "'")[0];
+                DataRow tp = dataSet.Tables["transponder"].Select("prefix = '" + row["prefix"] + "' AND tp_key = '" + row["tp_key"] + "'")[0];
+                sheet.Cells[i + 2, 1] = (i + 1).ToString();
+                if (pic != DirPathPic && File.Exists(pic))
+                    ExcelPicInsert(sheet, "B", pic, i + 2);
+                else
+                    sheet.Cells[i + 2, 2] = SparkEditLang.Absent;
+                sheet.Cells[i + 2, 3] = row["name"].ToString();
+                sheet.Cells[i + 2, 4] = row["provider"].ToString();
+                sheet.Cells[i + 2, 5] = sat["name"].ToString();
+                sheet.Cells[i + 2, 6] = GetTransponder(tp);
+                sheet.Cells[i + 2, 7] = StrToBool(row["block"].ToString()) ? SparkEditLang.Yes : SparkEditLang.No;
+                sheet.Cells[i + 2, 8] = StrToBool(row["bskip"].ToString()) ? SparkEditLang.Yes : SparkEditLang.No;
+            }
+            ProgressBarStop();
+            excel.Visible = true;
+        }
+
+        private void mImportPiconsAll_Click(object sender, EventArgs e)
+        {
+            ImportPicons(new string[] { "progTV", "progRadio" });
+        }
+
+        private void mImportPiconsFAV_Click(object sender, EventArgs e)
+        {
+            ImportPicons(new string[] { "detailTV_FAV", "detailRadio_FAV" });
+        }
+
+        /// <summary>
+        /// Импорт иконок услуг из zip-архива в папку иконок
+        /// </summary>
+        private void ImportPicons(string[] tableName)
+        {
+            if (!PiconDirectoryExists())
+                return;
+            string filename;
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "ZIP|*.zip";
+                dialog.InitialDirectory = DirPathPicOFD;
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                filename = dialog.FileName;
+                DirPathPicOFD = Path.GetDirectoryName(filename);
+            }
+            if (MessageBox.Show(string.Format(SparkEditLang.ImportPiconsRequest, Path.GetFileName(filename)), SparkEditLang.NameProg, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            var names = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (string tn in tableName)
+                foreach (DataRow dr in dataSet.Tables[tn].Rows)
+                    names.Add(GetPiconName(dr["sat_key"].ToString(), dr["tp_key"].ToString(), dr["service_id"].ToString(), dr["prefix"].ToString()));
+            if (pbPicon.Image != null)
+                pbPicon.Image.Dispose();
+            int result = 0;
+            using (ZipArchive zip = ZipFile.OpenRead(filename))
+            {
+                ProgressBarStart(zip.Entries.Count);
+                foreach (ZipArchiveEntry entry in zip.Entries)
+                {
+                    ProgressBarPerformStep();
+                    if (entry.Name == "" || !names.Contains(entry.Name))
+                        continue;
+                    using (MemoryStream ms = new MemoryStream())
+                    {
+                        using (Stream s = entry.Open())
+                            s.CopyTo(ms);
+                        EditPicon(null, DirPathPic + entry.Name, Image.FromStream(ms));
+                    }
+                    ++result;
+                }
+            }
+            MessageBox.Show(SparkEditLang.ChangePicon + " " + result.ToString(), SparkEditLang.NameProg, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            ProgressBarStop();
+        }
+
         private bool dgv_Focused()
         {
             if (dgv.Focused || IncSearch.Focused)
@@ -528,7 +617,7 @@ namespace SparkEdit
 
                                 foreach (TreeNode tn in tnc)
                                 {
-                                    if (tn == nodeSat || tn.Nodes.Count == 0)
+                                    if (tn == nodeSat || tn.Nodes.Count == 0 || (node != nodeSat && tn != node))
                                         continue;
                                     string[] tagSat = GetTag(tn.Tag.ToString());
                                     foreach (TreeNode tpN in tn.Nodes)

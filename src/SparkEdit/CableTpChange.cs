@@ -1,0 +1,87 @@
+using System;
+using System.Windows.Forms;
+
+namespace SparkEdit
+{
+    public partial class CableTpChange : Form
+    {
+        string message;
+        private string NameForm = SparkEditLang.TpShort;
+        internal bool Modified = false;
+        internal bool prEdit = false;
+
+        public CableTpChange()
+        {
+            InitializeComponent();
+        }
+
+        private void CableTpChange_Shown(object sender, EventArgs e)
+        {
+            if (prEdit)
+            {
+                this.Text = "Cable " + SparkEditLang.Edit + " " + NameForm;
+                Modified = false;
+            }
+            else
+            {
+                this.Text = "Cable " + SparkEditLang.New + " " + NameForm + " *";
+                Modified = true;
+            }
+            frequency.Focus();
+        }
+
+        private void frequency_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != (Char)8) e.Handled = true;
+        }
+
+        private void Changed(object sender, EventArgs e)
+        {
+            if (!Modified)
+            {
+                if (prEdit) this.Text = "Cable " + SparkEditLang.Edit + " " + NameForm + " *";
+                else this.Text = "Cable " + SparkEditLang.New + " " + NameForm + " *";
+            }
+            Modified = true;
+        }
+
+        private void VubranLi(string value, string name)
+        {
+            if (value.Trim() == "")
+            {
+                if (message == "") message += SparkEditLang.FieldsNotFilled;
+                message = message + "\r" + name;
+            }
+        }
+
+        private void CableTpChange_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            bool save = false;
+            if (Modified)
+            {
+                if (DialogResult != DialogResult.OK)
+                {
+                    DialogResult f = MessageBox.Show(SparkEditLang.SaveChangesRequest, "Cable " + NameForm, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
+                    if (f == DialogResult.Cancel) e.Cancel = true;
+                    else if (f == DialogResult.Yes) save = true;
+                }
+                else save = true;
+            }
+            if (save) //Сохранение
+            {
+                DialogResult = DialogResult.OK;
+                message = ""; //Сообщение
+                VubranLi(tp_key.Text, "Index");
+                VubranLi(frequency.Text, lFrequency.Text);
+                VubranLi(symbol_rate.Text, lSymbol_rate.Text);
+                VubranLi(cbModulation_mode.Text, lModulation_mode.Text);
+                if (message != "")
+                {
+                    e.Cancel = true; // отменить закрытие формы для возврата к окну
+                    DialogResult = DialogResult.Cancel; // вызывающая форма не должна ничего сохранять
+                    MessageBox.Show(message + "\r" + SparkEditLang.SaveChanges + " " + SparkEditLang.Impossible + ".", "Cable " + NameForm, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+    }
+}

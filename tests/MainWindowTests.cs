@@ -1,0 +1,38 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using SparkEdit.Properties;
+using Xunit;
+
+namespace SparkEdit.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact] // job 1
+        public void StartShowsTheMainWindowAndStoresItsPlaceOnClosing()
+        {
+            Settings.Default.w_lang = "ru";
+            Settings.Default.w_location = new Point(40, 30);
+            Settings.Default.w_size = new Size(900, 600);
+            Settings.Default.Save();
+            MF shown = null;
+            string[] menus = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                shown = (MF)Application.OpenForms[0];
+                menus = Ui.Get<MenuStrip>(shown, "MainMenu").Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                shown.Location = new Point(70, 60);
+                shown.Close();
+            };
+            timer.Start();
+            typeof(MF).Assembly.EntryPoint.Invoke(null, null);
+
+            Assert.Equal(new[] { "Файл", "Данные", "Сервис", "Справка" }, menus);
+            Assert.Equal(new Size(900, 600), shown.Size);
+            Settings.Default.Reload();
+            Assert.Equal(new Point(70, 60), Settings.Default.w_location);
+        }
+    }
+}

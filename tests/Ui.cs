@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SparkEdit;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SparkEdit.Tests
+{
+    /// <summary>
+    /// Drives the program as a user would: modal dialogs and message boxes are answered from a
+    /// System.Windows.Forms.Timer, handlers are called by name through the program's own code.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        /// <summary>Texts of the message boxes answered since the last Answer call.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        public static T Get<T>(object o, string name)
+        {
+            Type t = o as Type ?? o.GetType();
+            FieldInfo f = t.GetField(name, Any);
+            return (T)(f != null ? f.GetValue(o is Type ? null : o) : t.GetProperty(name, Any).GetValue(o is Type ? null : o));
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            Type t = o as Type ?? o.GetType();
+            t.GetField(name, Any).SetValue(o is Type ? null : o, value);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            Type t = o as Type ?? o.GetType();
+            MethodInfo m = t.GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(o is Type ? null : o, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
+
+        /// <summary>Each step answers the next modal form that opens, in order.</summary>
+        public static void Answer(params Action<Form>[] steps)
+        {
+            Messages.Clear();
+            var queue = new Queue<Action<Form>>(steps);
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
+                if (f == null || queue.Count == 0) return;
+                seen.Add(f);
+                if (f.GetType().Name == "MessageBoxForm") Messages.Add(Get<string>(f, "msgbox_text"));
+                queue.Dequeue()(f);
+                if (queue.Count == 0) timer.Stop();
+            };
+            timer.Start();
+        }
+
+        public static Action<Form> Result(DialogResult r) { return f => f.DialogResult = r; }
+        public static readonly Action<Form> Ok = Result(DialogResult.OK), Yes = Result(DialogResult.Yes), No = Result(DialogResult.No);
+
+        /// <summary>Types a path into an open/save file dialog and presses its Open button.</summary>
+        public static Action<Form> File(string path)
+        {
+            return f =>
+            {
+                object owner = Get<object>(f, "owner");
+                Get<ComboBox>(owner, "fileNameComboBox").Text = path;
+                Call(owner, "OnClickOpenSaveButton", null, EventArgs.Empty);
+            };
+        }
+
+        /// <summary>A dialog of the program itself: fill it, then close it with its button.</summary>
+        public static Action<Form> Dialog(Action<Form> fill, DialogResult r = DialogResult.OK)
+        {
+            return f => { fill(f); f.DialogResult = r; };
+        }
+
+        /// <summary>A copy of tests/data (optionally changed) in a new folder.</summary>
+        public static string Data(Action<string> change = null)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sparkedit-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "picon"));
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")))
+                System.IO.File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            change?.Invoke(dir);
+            return dir;
+        }
+
+        /// <summary>The main window shown, and the folder opened through File > Open.</summary>
+        public static MF Open(string dir = null)
+        {
+            MF.Language = "ru";
+            var mf = new MF();
+            mf.Show();
+            Application.DoEvents();
+            Set(typeof(MF), "DirPath", dir ?? Data());
+            Answer(Ok);
+            Click(mf, "mOpen_Click");
+            Application.DoEvents();
+            return mf;
+        }
+
+        public static TreeNode Node(MF mf, params string[] path)
+        {
+            TreeNodeCollection nodes = Get<TreeView>(mf, "tvServices").Nodes;
+            TreeNode n = null;
+            foreach (string p in path)
+                nodes = (n = nodes.Cast<TreeNode>().First(x => x.Text == p)).Nodes;
+            return n;
+        }
+
+        public static void Select(MF mf, params string[] path)
+        {
+            Get<TreeView>(mf, "tvServices").SelectedNode = Node(mf, path);
+            Application.DoEvents();
+        }
+
+        public static DataGridView Grid(MF mf) { return Get<DataGridView>(mf, "dgv"); }
+
+        public static string[] Names(MF mf)
+        {
+            return Grid(mf).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].Value.ToString()).ToArray();
+        }
+
+        /// <summary>Selects the grid rows whose names are given (the first one current).</summary>
+        public static void Rows(MF mf, params string[] names)
+        {
+            DataGridView g = Grid(mf);
+            g.Focus();
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["name"].Value.ToString() == names[0]).Cells["name"];
+            g.ClearSelection();
+            foreach (DataGridViewRow r in g.Rows)
+                if (names.Contains(r.Cells["name"].Value.ToString())) r.Selected = true;
+            Application.DoEvents();
+        }
+
+        public static void Key(MF mf, string control, string handler, Keys key)
+        {
+            Call(mf, handler, Get<Control>(mf, control), new KeyEventArgs(key));
+            Application.DoEvents();
+        }
+
+        public static void Close(Form f)
+        {
+            Set(f, "Modified", false);
+            f.Close();
+            f.Dispose();
+            Application.DoEvents();
+        }
+    }
+}
