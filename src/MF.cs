@@ -140,7 +140,7 @@ namespace SparkEdit
                 if (filter != "") filter += " AND ";
                 filter += mm;
             }
-            if (cbFilterProvider.SelectedIndex > 0)
+            if (cbFilterProvider.SelectedIndex >= 0 && cbFilterProvider.Text != SparkEditLang.fProvider)
             {
                 if (filter != "") filter += " AND ";
                 filter += "provider like '" + EscapeFilterValue(cbFilterProvider.Text) + "'";

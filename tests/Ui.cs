@@ -25,6 +25,7 @@ namespace SparkEdit.Tests
         {
             Type t = o as Type ?? o.GetType();
             FieldInfo f = t.GetField(name, Any);
+            while (f == null && t.GetProperty(name, Any) == null) f = (t = t.BaseType).GetField(name, Any);
             return (T)(f != null ? f.GetValue(o is Type ? null : o) : t.GetProperty(name, Any).GetValue(o is Type ? null : o));
         }
 
@@ -37,9 +38,10 @@ namespace SparkEdit.Tests
         public static object Call(object o, string name, params object[] args)
         {
             Type t = o as Type ?? o.GetType();
-            MethodInfo m = t.GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            MethodInfo m = null;
+            for (; m == null; t = t.BaseType) m = t.GetMethods(Any).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
             try { return m.Invoke(o is Type ? null : o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
 
         public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
@@ -95,14 +97,15 @@ namespace SparkEdit.Tests
         }
 
         /// <summary>The main window shown, and the folder opened through File > Open.</summary>
-        public static MF Open(string dir = null)
+        public static MF Open(string dir = null, params Action<Form>[] then)
         {
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ru");
             MF.Language = "ru";
             var mf = new MF();
             mf.Show();
             Application.DoEvents();
             Set(typeof(MF), "DirPath", dir ?? Data());
-            Answer(Ok);
+            Answer(new[] { Ok }.Concat(then).ToArray());
             Click(mf, "mOpen_Click");
             Application.DoEvents();
             return mf;

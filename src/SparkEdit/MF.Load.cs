@@ -197,12 +197,10 @@ namespace SparkEdit
             nodeSat = tvSatAdd(nodeServices, "Satellite", "", 0, 0);
             foreach (DataRow row in dataSet.Tables["sat"].Select("prefix = 'S'"))
                 tvSatTpAdd(tvSatAdd(nodeSat, row["name"].ToString(), "S" + row["sat_key"], 0, 0), "");
-            foreach (DataRow row in dataSet.Tables["sat"].Select("prefix <> 'S'"))
-            {
-                TreeNode node = tvSatAdd(nodeServices, row["prefix"].ToString() == "T" ? "Terrestrial" : "Cable", row["prefix"].ToString() + row["sat_key"], 0, 0);
-                if (row["prefix"].ToString() == "T") nodeTer = node; else nodeCable = node;
-                tvSatTpAdd(node, "");
-            }
+            foreach (DataRow row in dataSet.Tables["sat"].Select("prefix = 'T'"))
+                tvSatTpAdd(nodeTer = tvSatAdd(nodeServices, "Terrestrial", "T" + row["sat_key"], 0, 0), "");
+            foreach (DataRow row in dataSet.Tables["sat"].Select("prefix = 'C'"))
+                tvSatTpAdd(nodeCable = tvSatAdd(nodeServices, "Cable", "C" + row["sat_key"], 0, 0), "");
             nodeFav = tvSatAdd(null, "FAV", "", 10, 10);
             foreach (DataRow row in dataSet.Tables["favTV_FAV"].Rows)
                 tvSatAdd(nodeFav, row["name"].ToString(), row["fav_Id"].ToString(), 10, 10);
