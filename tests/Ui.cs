@@ -46,21 +46,26 @@ namespace SparkEdit.Tests
 
         public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
 
-        /// <summary>Each step answers the next modal form that opens, in order.</summary>
+        static readonly List<Timer> timers = new List<Timer>();
+
+        /// <summary>Each step answers the next modal form that opens, in order (a form refused by a
+        /// message box may be answered again).</summary>
         public static void Answer(params Action<Form>[] steps)
         {
             Messages.Clear();
             var queue = new Queue<Action<Form>>(steps);
-            var seen = new HashSet<Form>();
+            Form last = null;
             var timer = new Timer { Interval = 50 };
+            timers.Add(timer);
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
-                if (f == null || queue.Count == 0) return;
-                seen.Add(f);
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
+                if (f == null || f == last || queue.Count == 0) return;
+                last = f;
                 if (f.GetType().Name == "MessageBoxForm") Messages.Add(Get<string>(f, "msgbox_text"));
-                queue.Dequeue()(f);
-                if (queue.Count == 0) timer.Stop();
+                if (queue.Count == 1) timer.Stop();
+                Action<Form> step = queue.Dequeue();
+                f.BeginInvoke((Action)(() => step(f))); // after the tick: a step may open modal forms itself
             };
             timer.Start();
         }
@@ -101,6 +106,7 @@ namespace SparkEdit.Tests
         {
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ru");
             MF.Language = "ru";
+            timers.ForEach(t => t.Stop());
             var mf = new MF();
             mf.Show();
             Application.DoEvents();

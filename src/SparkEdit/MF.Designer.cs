@@ -532,6 +532,7 @@ namespace SparkEdit
         }
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (bindingSource.Count > 0) bindingSource.Position = 0; // Mono переносит позицию прежнего списка на новый, более короткий
 
             if (tvServices.SelectedNode == nodeFav || tvServices.SelectedNode.Parent == nodeFav)
             {
