@@ -47,7 +47,7 @@ namespace SparkEdit.Tests
             MF mf = Ui.Open();
             Ui.Rows(mf, "Arutz");
             Ui.Answer(Ui.Yes);
-            Ui.Key(mf, "dgv", "dgv_KeyDown", Keys.Delete);
+            Ui.Call(Ui.Grid(mf), "OnKeyDown", new KeyEventArgs(Keys.Delete)); // as a key press reaches the grid
             Assert.Equal(new[] { "Rai 1", "Euronews", "Channel T", "Cable One" }, Ui.Names(mf));
             Assert.Empty(Fav(mf, "1"));
             Assert.Empty(Table(mf, "progTV_FAV").Select("service_key = '3'"));
@@ -55,7 +55,7 @@ namespace SparkEdit.Tests
             Ui.Select(mf, "FAV", "News");
             Ui.Rows(mf, "Rai 1");
             Ui.Answer(Ui.Yes);
-            Ui.Click(mf, "cmDGV_Del_Click");
+            Ui.Call(Ui.Grid(mf), "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(new[] { "Euronews" }, Ui.Names(mf));
             Assert.Equal(new[] { "2" }, Table(mf, "progTV_FAV").Select("fav_Id = 0").Select(r => r["service_key"].ToString()));
             Assert.Single(Table(mf, "progTV").Select("name = 'Rai 1'"));

@@ -532,6 +532,7 @@ namespace SparkEdit
             // 
             resources.ApplyResources(this.dgv, "dgv");
             this.dgv.AllowUserToAddRows = false;
+            this.dgv.AllowUserToDeleteRows = false;
             this.dgv.AllowUserToResizeRows = false;
             this.dgv.AutoGenerateColumns = false;
             this.dgv.BorderStyle = System.Windows.Forms.BorderStyle.None;
