@@ -139,10 +139,23 @@ namespace SparkEdit.Tests
         public void SortByNameAndByTransponder()
         {
             MF mf = Ui.Open();
-            Ui.Click(mf, "mSortPoName_Click");
-            Assert.Equal(new[] { "Arutz", "Cable One", "Channel T", "Euronews", "Rai 1" }, Ui.Names(mf));
-            Ui.Click(mf, "mSortPoTP_Click");
-            Assert.Equal(new[] { "Euronews", "Rai 1", "Arutz", "Channel T", "Cable One" }, Ui.Names(mf));
+            Exception painting = null;
+            System.Threading.ThreadExceptionEventHandler watch = (s, e) => painting = e.Exception;
+            Application.ThreadException += watch;
+            foreach (var sort in new[] { ("mSortPoName_Click", "Arutz, Cable One, Channel T, Euronews, Rai 1"), ("mSortPoTP_Click", "Euronews, Rai 1, Arutz, Channel T, Cable One") })
+            {
+                Ui.Rows(mf, "Euronews");
+                int place = Ui.Grid(mf).CurrentCellAddress.Y;
+                Ui.Click(mf, sort.Item1);
+                mf.Refresh(); // painted after the sort, with the grid focused and a service selected
+                Application.DoEvents();
+                Assert.Null(painting);
+                Assert.Equal(sort.Item2, string.Join(", ", Ui.Names(mf)));
+                DataGridViewRow selected = Ui.Grid(mf).SelectedRows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(place, selected.Index);
+                Assert.Same(((System.Data.DataRowView)selected.DataBoundItem).Row, mf.FindCurrentRow()); // the row that Edit opens
+            }
+            Application.ThreadException -= watch;
             Ui.Close(mf);
         }
 

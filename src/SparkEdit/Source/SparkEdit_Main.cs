@@ -563,6 +563,7 @@ namespace SparkEdit
         {
             int fdsri = dgv.FirstDisplayedScrollingRowIndex;
             int[] indexs = SelectedRowsIndex();
+            Point current = dgv.CurrentCellAddress;
             int count = 0;
             for (int i = 0; i < tabControl.TabPages.Count; i++)
                 count += dataSet.Tables[tabControl.TabPages[i].Name].Rows.Count;
@@ -642,6 +643,7 @@ namespace SparkEdit
                     }
                 }
             }
+            if (current.Y >= 0) dgv.CurrentCell = dgv[current.X, indexs.Length > 0 ? indexs[0] : current.Y]; // Mono не восстанавливает текущую ячейку после перезаполнения таблицы
             dgv.ClearSelection();
             foreach (int num in indexs)
             {
