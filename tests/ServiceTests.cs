@@ -49,6 +49,7 @@ namespace SparkEdit.Tests
             Ui.Answer(Ui.Yes);
             Ui.Call(Ui.Grid(mf), "OnKeyDown", new KeyEventArgs(Keys.Delete)); // as a key press reaches the grid
             Assert.Equal(new[] { "Rai 1", "Euronews", "Channel T", "Cable One" }, Ui.Names(mf));
+            Assert.Same(((DataRowView)Ui.Grid(mf).CurrentRow.DataBoundItem).Row, mf.FindCurrentRow()); // the row acted on is the highlighted one
             Assert.Empty(Fav(mf, "1"));
             Assert.Empty(Table(mf, "progTV_FAV").Select("service_key = '3'"));
 
@@ -57,6 +58,7 @@ namespace SparkEdit.Tests
             Ui.Answer(Ui.Yes);
             Ui.Call(Ui.Grid(mf), "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(new[] { "Euronews" }, Ui.Names(mf));
+            Assert.Same(((DataRowView)Ui.Grid(mf).CurrentRow.DataBoundItem).Row, mf.FindCurrentRow());
             Assert.Equal(new[] { "2" }, Table(mf, "progTV_FAV").Select("fav_Id = 0").Select(r => r["service_key"].ToString()));
             Assert.Single(Table(mf, "progTV").Select("name = 'Rai 1'"));
             Ui.Close(mf);

@@ -89,6 +89,8 @@ namespace SparkEdit
                                 dataSet.Tables[tablDetail].Rows.Remove(rows[0]);
                             }
                         }
+                        if (dgv.CurrentRow != null) dgv.BindingContext[dgv.DataSource, dgv.DataMember].Position = dgv.CurrentRow.Index; // Mono leaves the position one row below the highlighted one
+                        dgv_SelectionChanged(null, null);
                         Changed();
                     }
                 }
