@@ -154,6 +154,16 @@ namespace SparkEdit
 			this.CreateForeignKey("FK_TpProgTV", "transponder", "prefix,tp_key", "progTV", "prefix,tp_key");
 			this.CreateForeignKey("FK_SatProgRadio", "sat", "prefix,sat_key", "progRadio", "prefix,sat_key");
 			this.CreateForeignKey("FK_TpProgRadio", "transponder", "prefix,tp_key", "progRadio", "prefix,tp_key");
+			foreach (string text5 in new string[] { "TV", "Radio" })
+			{
+				foreach (DataRow dataRow7 in this.dataSet.Tables["prog" + text5 + "_FAV"].Select())
+				{
+					if (this.dataSet.Tables["prog" + text5].Rows.Find(dataRow7["service_key"]) == null)
+					{
+						this.dataSet.Tables["prog" + text5 + "_FAV"].Rows.Remove(dataRow7);
+					}
+				}
+			}
 			this.CreateForeignKey("FK_ProgTV_FAV", "ProgTV", "service_key", "progTV_FAV", "service_key");
 			this.CreateForeignKey("FK_ProgTV_FAV1", "favTV_FAV", "fav_Id", "progTV_FAV", "fav_Id");
 			this.CreateForeignKey("FK_ProgRadio_FAV", "progRadio", "service_key", "progRadio_FAV", "service_key");
