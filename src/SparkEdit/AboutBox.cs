@@ -101,7 +101,7 @@ namespace SparkEdit
 
         private void InitializeComponent()
         {
-            MyResourceManager resources = new MyResourceManager(typeof(AboutBox));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutBox));
             panel1 = new Panel();
             lLicence = new Label();
             Info = new TextBox();

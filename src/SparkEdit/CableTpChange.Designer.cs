@@ -28,7 +28,7 @@ namespace SparkEdit
         /// </summary>
         private void InitializeComponent()
         {
-            MyResourceManager resources = new MyResourceManager(typeof(CableTpChange));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CableTpChange));
             this.bCancel = new System.Windows.Forms.Button();
             this.bOk = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();

@@ -28,7 +28,7 @@ namespace SparkEdit
         /// </summary>
         private void InitializeComponent()
         {
-            MyResourceManager resources = new MyResourceManager(typeof(FavChange));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FavChange));
             this.panel1 = new System.Windows.Forms.Panel();
             this.clbFAV = new System.Windows.Forms.CheckedListBox();
             this.bOk = new System.Windows.Forms.Button();

@@ -28,7 +28,7 @@ namespace SparkEdit
         /// </summary>
         private void InitializeComponent()
         {
-            MyResourceManager resources = new MyResourceManager(typeof(ProgChange));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProgChange));
             this.panel1 = new System.Windows.Forms.Panel();
             this.title = new System.Windows.Forms.Label();
             this.lName = new System.Windows.Forms.Label();

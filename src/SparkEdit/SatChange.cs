@@ -315,8 +315,8 @@ namespace SparkEdit
         /// </summary>
         private void InitializeComponent()
         {
-            MyResourceManager resources =
-                new MyResourceManager(typeof(SatChange));
+            System.ComponentModel.ComponentResourceManager resources =
+                new System.ComponentModel.ComponentResourceManager(typeof(SatChange));
             this.panel1 = new System.Windows.Forms.Panel();
             this.bCancel = new System.Windows.Forms.Button();
             this.bOk = new System.Windows.Forms.Button();

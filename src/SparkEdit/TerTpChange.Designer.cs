@@ -28,7 +28,7 @@ namespace SparkEdit
         /// </summary>
         private void InitializeComponent()
         {
-            MyResourceManager resources = new MyResourceManager(typeof(TerTpChange));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TerTpChange));
             this.bCancel = new System.Windows.Forms.Button();
             this.bOk = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();

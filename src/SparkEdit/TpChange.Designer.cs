@@ -31,7 +31,7 @@ namespace SparkEdit
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            MyResourceManager resources = new MyResourceManager(typeof(TpChange));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TpChange));
             this.bCancel = new System.Windows.Forms.Button();
             this.bOk = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
