@@ -19,13 +19,13 @@ namespace SparkEdit
 			this.dataSet.Reset();
 			this.dataSet.DataSetName = "dataSet";
 			this.TMaket = new MF.TableMaket[0];
-			int num = 0;
-			num += this.XmlToTable("sat_t.xml", "satellites", "sat", "sat_key,name,sat_type,tuner_type_idex", "transponder", "tp_key,sat_key,frequency,band,channel_no", "_t");
-			num += this.XmlToTable("sat_c.xml", "satellites", "sat", "sat_key,name,sat_type,tuner_type_idex", "transponder", "tp_key,sat_key,frequency,symbol_rate,modulation_mode", "_c");
-			num += this.XmlToTable("sat.xml", "satellites", "sat", "sat_key,name,longitude,sat_type,tuner_type_idex,lnb,k22,v12,diseqc1.0,diseqc1.1,power,motor,UserFreq", "transponder", "tp_key,sat_key,transport_stream_id,original_network_id,frequency,symbol_rate,fec,modulation_mode,polarization", "");
-			num += this.XmlToTable("tv_prog.xml", "programs", "prog", "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name", "", "", "TV");
-			num += this.XmlToTable("radio_prog.xml", "programs", "prog", "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name", "", "", "Radio");
-			num += this.XmlToTable("tv_fav.xml", "favourites", "fav", "name,block", "prog", "service_key", "TV_FAV");
+			int filesRead = 0;
+			filesRead += this.XmlToTable("sat_t.xml", "satellites", "sat", "sat_key,name,sat_type,tuner_type_idex", "transponder", "tp_key,sat_key,frequency,band,channel_no", "_t");
+			filesRead += this.XmlToTable("sat_c.xml", "satellites", "sat", "sat_key,name,sat_type,tuner_type_idex", "transponder", "tp_key,sat_key,frequency,symbol_rate,modulation_mode", "_c");
+			filesRead += this.XmlToTable("sat.xml", "satellites", "sat", "sat_key,name,longitude,sat_type,tuner_type_idex,lnb,k22,v12,diseqc1.0,diseqc1.1,power,motor,UserFreq", "transponder", "tp_key,sat_key,transport_stream_id,original_network_id,frequency,symbol_rate,fec,modulation_mode,polarization", "");
+			filesRead += this.XmlToTable("tv_prog.xml", "programs", "prog", "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name", "", "", "TV");
+			filesRead += this.XmlToTable("radio_prog.xml", "programs", "prog", "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name", "", "", "Radio");
+			filesRead += this.XmlToTable("tv_fav.xml", "favourites", "fav", "name,block", "prog", "service_key", "TV_FAV");
 			if (!this.dataSet.Tables["favTV_FAV"].Columns.Contains("fav_Id"))
 			{
 				this.CreateUniqueColumn("favTV_FAV", "fav_Id");
@@ -42,7 +42,7 @@ namespace SparkEdit
 			{
 				this.MaketRemoveColumn("progTV_FAV", "fav_Id");
 			}
-			num += this.XmlToTable("radio_fav.xml", "favourites", "fav", "name,block", "prog", "service_key", "Radio_FAV");
+			filesRead += this.XmlToTable("radio_fav.xml", "favourites", "fav", "name,block", "prog", "service_key", "Radio_FAV");
 			if (!this.dataSet.Tables["favRadio_FAV"].Columns.Contains("fav_Id"))
 			{
 				this.CreateUniqueColumn("favRadio_FAV", "fav_Id");
@@ -79,67 +79,61 @@ namespace SparkEdit
 			this.RemoveColumn("favTV_FAV", "favourites_Id");
 			this.RemoveColumn("favouritesRadio_FAV", "favourites_Id");
 			this.RemoveColumn("favRadio_FAV", "favourites_Id");
-			string[] array = new string[]
+			string[] tables = new string[]
 			{
 				"sat",
 				"transponder"
 			};
-			string[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			foreach (string table in tables)
 			{
-				string text = array2[i];
-				this.dataSet.Tables[text].Columns.Add("prefix", typeof(string));
-				this.dataSet.Tables[text].Columns["prefix"].MaxLength = 1;
-				foreach (DataRow dataRow in this.dataSet.Tables[text].Rows)
+				this.dataSet.Tables[table].Columns.Add("prefix", typeof(string));
+				this.dataSet.Tables[table].Columns["prefix"].MaxLength = 1;
+				foreach (DataRow dataRow in this.dataSet.Tables[table].Rows)
 				{
 					dataRow["prefix"] = "S";
 				}
-				array = new string[]
+				string[] suffixes = new string[]
 				{
 					"t",
 					"c"
 				};
-				string[] array3 = array;
-				for (int j = 0; j < array3.Length; j++)
+				foreach (string suffix in suffixes)
 				{
-					string str = array3[j];
-					if (this.dataSet.Tables.Contains(text + "_" + str))
+					if (this.dataSet.Tables.Contains(table + "_" + suffix))
 					{
-						foreach (DataColumn dataColumn in this.dataSet.Tables[text + "_" + str].Columns)
+						foreach (DataColumn dataColumn in this.dataSet.Tables[table + "_" + suffix].Columns)
 						{
-							if (!this.dataSet.Tables[text].Columns.Contains(dataColumn.ColumnName))
+							if (!this.dataSet.Tables[table].Columns.Contains(dataColumn.ColumnName))
 							{
-								this.dataSet.Tables[text].Columns.Add(dataColumn.ColumnName, dataColumn.DataType);
+								this.dataSet.Tables[table].Columns.Add(dataColumn.ColumnName, dataColumn.DataType);
 							}
 						}
-						foreach (DataRow dataRow2 in this.dataSet.Tables[text + "_" + str].Rows)
+						foreach (DataRow sourceRow in this.dataSet.Tables[table + "_" + suffix].Rows)
 						{
-							DataRow dataRow3 = this.dataSet.Tables[text].NewRow();
-							for (int k = 0; k < this.dataSet.Tables[text + "_" + str].Columns.Count; k++)
+							DataRow newRow = this.dataSet.Tables[table].NewRow();
+							for (int k = 0; k < this.dataSet.Tables[table + "_" + suffix].Columns.Count; k++)
 							{
-								dataRow3[this.dataSet.Tables[text + "_" + str].Columns[k].ColumnName] = dataRow2[k];
+								newRow[this.dataSet.Tables[table + "_" + suffix].Columns[k].ColumnName] = sourceRow[k];
 							}
-							dataRow3["prefix"] = str.ToUpper();
-							this.dataSet.Tables[text].Rows.Add(dataRow3);
+							newRow["prefix"] = suffix.ToUpper();
+							this.dataSet.Tables[table].Rows.Add(newRow);
 						}
-						this.dataSet.Tables.Remove(text + "_" + str);
+						this.dataSet.Tables.Remove(table + "_" + suffix);
 					}
 				}
 			}
-			array = new string[]
+			tables = new string[]
 			{
 				"progTV",
 				"progRadio"
 			};
-			string[] array4 = array;
-			for (int k = 0; k < array4.Length; k++)
+			foreach (string table in tables)
 			{
-				string text2 = array4[k];
-				this.dataSet.Tables[text2].Columns.Add("prefix", typeof(string));
-				this.dataSet.Tables[text2].Columns["prefix"].MaxLength = 1;
-				foreach (DataRow dataRow4 in this.dataSet.Tables[text2].Rows)
+				this.dataSet.Tables[table].Columns.Add("prefix", typeof(string));
+				this.dataSet.Tables[table].Columns["prefix"].MaxLength = 1;
+				foreach (DataRow dataRow in this.dataSet.Tables[table].Rows)
 				{
-					dataRow4["prefix"] = dataRow4["sat_type"].ToString()[0];
+					dataRow["prefix"] = dataRow["sat_type"].ToString()[0];
 				}
 			}
 			this.AddModulation_modeInProg();
@@ -154,13 +148,13 @@ namespace SparkEdit
 			this.CreateForeignKey("FK_TpProgTV", "transponder", "prefix,tp_key", "progTV", "prefix,tp_key");
 			this.CreateForeignKey("FK_SatProgRadio", "sat", "prefix,sat_key", "progRadio", "prefix,sat_key");
 			this.CreateForeignKey("FK_TpProgRadio", "transponder", "prefix,tp_key", "progRadio", "prefix,tp_key");
-			foreach (string text5 in new string[] { "TV", "Radio" })
+			foreach (string kind in new string[] { "TV", "Radio" })
 			{
-				foreach (DataRow dataRow7 in this.dataSet.Tables["prog" + text5 + "_FAV"].Select())
+				foreach (DataRow favRow in this.dataSet.Tables["prog" + kind + "_FAV"].Select())
 				{
-					if (this.dataSet.Tables["prog" + text5].Rows.Find(dataRow7["service_key"]) == null)
+					if (this.dataSet.Tables["prog" + kind].Rows.Find(favRow["service_key"]) == null)
 					{
-						this.dataSet.Tables["prog" + text5 + "_FAV"].Rows.Remove(dataRow7);
+						this.dataSet.Tables["prog" + kind + "_FAV"].Rows.Remove(favRow);
 					}
 				}
 			}
@@ -168,59 +162,57 @@ namespace SparkEdit
 			this.CreateForeignKey("FK_ProgTV_FAV1", "favTV_FAV", "fav_Id", "progTV_FAV", "fav_Id");
 			this.CreateForeignKey("FK_ProgRadio_FAV", "progRadio", "service_key", "progRadio_FAV", "service_key");
 			this.CreateForeignKey("FK_ProgRadio_FAV1", "favRadio_FAV", "fav_Id", "progRadio_FAV", "fav_Id");
-			MF.tabfav[] array5 = new MF.tabfav[]
+			MF.tabfav[] tabfavs = new MF.tabfav[]
 			{
 				new MF.tabfav("detailTV_FAV", "progTV_FAV", "progTV"),
 				new MF.tabfav("detailRadio_FAV", "progRadio_FAV", "progRadio")
 			};
-			MF.tabfav[] array6 = array5;
-			for (int l = 0; l < array6.Length; l++)
+			foreach (MF.tabfav tabfav in tabfavs)
 			{
-				MF.tabfav tabfav = array6[l];
-				DataTable dataTable = this.dataSet.Tables[tabfav.progFAV];
-				DataTable dataTable2 = this.dataSet.Tables[tabfav.prog];
-				IEnumerable<DataRow> source = from FAV in dataTable.AsEnumerable()
-				join Prog in dataTable2.AsEnumerable() on FAV.Field<string>("service_key") equals Prog.Field<string>("service_key")
+				DataTable favTable = this.dataSet.Tables[tabfav.progFAV];
+				DataTable progTable = this.dataSet.Tables[tabfav.prog];
+				IEnumerable<DataRow> source = from FAV in favTable.AsEnumerable()
+				join Prog in progTable.AsEnumerable() on FAV.Field<string>("service_key") equals Prog.Field<string>("service_key")
 				select Prog;
-				DataTable dataTable3 = new DataTable();
+				DataTable detailTable = new DataTable();
 				if (source.Count<DataRow>() != 0)
 				{
-					dataTable3 = source.CopyToDataTable<DataRow>();
+					detailTable = source.CopyToDataTable<DataRow>();
 				}
-				dataTable3.TableName = tabfav.TableName;
-				DataColumn dataColumn2 = new DataColumn();
-				dataColumn2.ColumnName = dataTable.Columns["fav_id"].ColumnName;
-				dataColumn2.DataType = dataTable.Columns["fav_id"].DataType;
-				dataTable3.Columns.Add(dataColumn2);
-				int num2 = 0;
-				foreach (DataRow dataRow5 in dataTable.Rows)
+				detailTable.TableName = tabfav.TableName;
+				DataColumn favIdColumn = new DataColumn();
+				favIdColumn.ColumnName = favTable.Columns["fav_id"].ColumnName;
+				favIdColumn.DataType = favTable.Columns["fav_id"].DataType;
+				detailTable.Columns.Add(favIdColumn);
+				int rowIndex = 0;
+				foreach (DataRow favRow in favTable.Rows)
 				{
-					dataTable3.Rows[num2]["fav_id"] = dataRow5["fav_id"];
-					num2++;
+					detailTable.Rows[rowIndex]["fav_id"] = favRow["fav_id"];
+					rowIndex++;
 				}
-				if (dataTable3.Rows.Count != 0)
+				if (detailTable.Rows.Count != 0)
 				{
-					this.dataSet.Tables.Add(dataTable3);
+					this.dataSet.Tables.Add(detailTable);
 				}
 				else
 				{
-					string text3 = string.Empty;
-					if (dataTable2.Columns.Count > 0)
+					string columns = string.Empty;
+					if (progTable.Columns.Count > 0)
 					{
-						for (int num3 = 0; num3 < dataTable2.Columns.Count; num3++)
+						for (int i = 0; i < progTable.Columns.Count; i++)
 						{
-							if (text3 != string.Empty)
+							if (columns != string.Empty)
 							{
-								text3 += ", ";
+								columns += ", ";
 							}
-							text3 += dataTable2.Columns[num3].ColumnName;
+							columns += progTable.Columns[i].ColumnName;
 						}
 					}
 					else
 					{
-						text3 = "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name, modulation_mode";
+						columns = "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name, modulation_mode";
 					}
-					this.CreateTable(tabfav.TableName, text3);
+					this.CreateTable(tabfav.TableName, columns);
 					this.CreateUniqueColumn(tabfav.TableName, "fav_Id");
 				}
 			}
@@ -228,7 +220,7 @@ namespace SparkEdit
 			this.CreateForeignKey("FK_detailTV_FAV1", "favTV_FAV", "fav_Id", "detailTV_FAV", "fav_Id");
 			this.CreateForeignKey("FK_detailRadio_FAV", "progRadio", "service_key", "detailRadio_FAV", "service_key");
 			this.CreateForeignKey("FK_detailRadio_FAV1", "favRadio_FAV", "fav_Id", "detailRadio_FAV", "fav_Id");
-			System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
+			System.Collections.ArrayList duplicates = new System.Collections.ArrayList();
 			using (DataView dataView = new DataView(this.dataSet.Tables["transponder"]))
 			{
 				dataView.Sort = "sat_key ASC, frequency ASC, polarization ASC, symbol_rate ASC, modulation_mode ASC, prefix ASC";
@@ -237,21 +229,20 @@ namespace SparkEdit
 					if (dataView[i]["sat_key"].ToString() == dataView[i + 1]["sat_key"].ToString() && dataView[i]["frequency"].ToString() == dataView[i + 1]["frequency"].ToString() && dataView[i]["polarization"].ToString() == dataView[i + 1]["polarization"].ToString() && dataView[i]["symbol_rate"].ToString() == dataView[i + 1]["symbol_rate"].ToString() && dataView[i]["modulation_mode"].ToString() == dataView[i + 1]["modulation_mode"].ToString() && dataView[i]["prefix"].ToString() == dataView[i + 1]["prefix"].ToString())
 					{
 						string tp_key = dataView[i]["tp_key"].ToString();
-						string prefix2 = dataView[i]["prefix"].ToString();
-						if (arrayList.Count > 0 && ((MF.DoubleRec)arrayList[arrayList.Count - 1]).Dtp_key == dataView[i]["tp_key"].ToString())
+						if (duplicates.Count > 0 && ((MF.DoubleRec)duplicates[duplicates.Count - 1]).Dtp_key == dataView[i]["tp_key"].ToString())
 						{
-							tp_key = ((MF.DoubleRec)arrayList[arrayList.Count - 1]).Tp_key;
+							tp_key = ((MF.DoubleRec)duplicates[duplicates.Count - 1]).Tp_key;
 						}
-						arrayList.Add(new MF.DoubleRec(tp_key, dataView[i + 1]["tp_key"].ToString(), dataView[i + 1]["sat_key"].ToString(), dataView[i + 1]["prefix"].ToString()));
+						duplicates.Add(new MF.DoubleRec(tp_key, dataView[i + 1]["tp_key"].ToString(), dataView[i + 1]["sat_key"].ToString(), dataView[i + 1]["prefix"].ToString()));
 					}
 				}
 			}
-			if (arrayList.Count > 0)
+			if (duplicates.Count > 0)
 			{
-				string str2 = SparkEditLang.FoundDuplicateTp + ":\n";
-				foreach (MF.DoubleRec doubleRec in arrayList)
+				string message = SparkEditLang.FoundDuplicateTp + ":\n";
+				foreach (MF.DoubleRec doubleRec in duplicates)
 				{
-					DataRow[] array7 = this.dataSet.Tables["sat"].Select(string.Concat(new string[]
+					DataRow[] satRows = this.dataSet.Tables["sat"].Select(string.Concat(new string[]
 					{
 						"sat_key = '",
 						doubleRec.Sat_key,
@@ -259,7 +250,7 @@ namespace SparkEdit
 						doubleRec.Prefix,
 						"'"
 					}));
-					DataRow[] array8 = this.dataSet.Tables["transponder"].Select(string.Concat(new string[]
+					DataRow[] tpRows = this.dataSet.Tables["transponder"].Select(string.Concat(new string[]
 					{
 						"tp_key = '",
 						doubleRec.Dtp_key,
@@ -267,7 +258,7 @@ namespace SparkEdit
 						doubleRec.Prefix,
 						"'"
 					}));
-					str2 = str2 + array7[0]["name"].ToString() + " " + this.GetTransponder(array8[0]) + " Index - " + doubleRec.Dtp_key + "\n";
+					message = message + satRows[0]["name"].ToString() + " " + this.GetTransponder(tpRows[0]) + " Index - " + doubleRec.Dtp_key + "\n";
 					for (int i = 1; i <= 2; i++)
 					{
 						string tableName;
@@ -279,7 +270,7 @@ namespace SparkEdit
 						{
 							tableName = "progRadio";
 						}
-						DataRow[] array9 = this.dataSet.Tables[tableName].Select(string.Concat(new string[]
+						DataRow[] services = this.dataSet.Tables[tableName].Select(string.Concat(new string[]
 						{
 							"tp_key = '",
 							doubleRec.Dtp_key,
@@ -287,18 +278,16 @@ namespace SparkEdit
 							doubleRec.Prefix,
 							"'"
 						}));
-						DataRow[] array10 = array9;
-						for (int j = 0; j < array10.Length; j++)
+						foreach (DataRow service in services)
 						{
-							DataRow dataRow6 = array10[j];
-							dataRow6["tp_key"] = doubleRec.Tp_key;
+							service["tp_key"] = doubleRec.Tp_key;
 						}
 					}
-					array8[0].Delete();
+					tpRows[0].Delete();
 				}
 				this.Changed();
-				str2 += SparkEditLang.ChangesHaveBeenMade;
-				MessageBox.Show(str2, SparkEditLang.NameProg, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				message += SparkEditLang.ChangesHaveBeenMade;
+				MessageBox.Show(message, SparkEditLang.NameProg, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			UniqueConstraint uniqueConstraint = new UniqueConstraint(new DataColumn[]
 			{
@@ -344,15 +333,13 @@ namespace SparkEdit
 			this.cbFilterProvider.Items.Clear();
 			this.cbFilterProvider.Items.Add(SparkEditLang.fProvider);
 			this.cbFilterProvider.SelectedIndex = 0;
-			string[] array = new string[]
+			string[] tables = new string[]
 			{
 				"progTV",
 				"progRadio"
 			};
-			string[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			foreach (string tableName in tables)
 			{
-				string tableName = array2[i];
 				using (DataView dataView = new DataView(this.dataSet.Tables[tableName]))
 				{
 					if (dataView.Count != 0)
@@ -364,15 +351,15 @@ namespace SparkEdit
 						{
 							foreach (DataRow dataRow in dataTable.Rows)
 							{
-								bool flag = true;
-								foreach (string text in this.cbFilterProvider.Items)
+								bool isNew = true;
+								foreach (string item in this.cbFilterProvider.Items)
 								{
-									if (text.Trim().ToUpper().IndexOf(dataRow["provider"].ToString().Trim().ToUpper()) >= 0 && text.Trim().Length == dataRow["provider"].ToString().Trim().Length)
+									if (item.Trim().ToUpper().IndexOf(dataRow["provider"].ToString().Trim().ToUpper()) >= 0 && item.Trim().Length == dataRow["provider"].ToString().Trim().Length)
 									{
-										flag = false;
+										isNew = false;
 									}
 								}
-								if (flag)
+								if (isNew)
 								{
 									this.cbFilterProvider.Items.Add(dataRow["provider"].ToString().Trim());
 								}
@@ -409,62 +396,62 @@ namespace SparkEdit
 				{
 					return;
 				}
-				string str2 = "/picon/";
+				string piconFolder = "/picon/";
 				if (Directory.Exists(MF.DirPath + "/picon"))
 				{
-					str2 = "/picon/";
+					piconFolder = "/picon/";
 				}
 				else if (Directory.Exists(MF.DirPath + "/picons"))
 				{
-					str2 = "/picons/";
+					piconFolder = "/picons/";
 				}
 				else if (Directory.Exists(MF.DirPath + "/icon"))
 				{
-					str2 = "/icon/";
+					piconFolder = "/icon/";
 				}
 				else if (Directory.Exists(MF.DirPath + "/icons"))
 				{
-					str2 = "/icons/";
+					piconFolder = "/icons/";
 				}
-				MF.DirPathPic = MF.DirPath + str2;
+				MF.DirPathPic = MF.DirPath + piconFolder;
 				MF.DirPathPicOFD = MF.DirPathPic;
 			}
-			bool flag = true;
-			string text = "";
+			bool allFound = true;
+			string missing = "";
 			if (!File.Exists(MF.DirPath + "/sat.xml"))
 			{
-				flag = false;
-				text += ", sat.xml";
+				allFound = false;
+				missing += ", sat.xml";
 			}
 			if (!File.Exists(MF.DirPath + "/tv_prog.xml"))
 			{
-				flag = false;
-				text += ", tv_prog.xml";
+				allFound = false;
+				missing += ", tv_prog.xml";
 			}
 			if (!File.Exists(MF.DirPath + "/radio_prog.xml"))
 			{
-				flag = false;
-				text += ", radio_prog.xml";
+				allFound = false;
+				missing += ", radio_prog.xml";
 			}
 			if (!File.Exists(MF.DirPath + "/tv_fav.xml"))
 			{
-				flag = false;
-				text += ", tv_fav.xml";
+				allFound = false;
+				missing += ", tv_fav.xml";
 			}
 			if (!File.Exists(MF.DirPath + "/radio_fav.xml"))
 			{
-				flag = false;
-				text += ", radio_fav.xml";
+				allFound = false;
+				missing += ", radio_fav.xml";
 			}
-			if (!flag)
+			if (!allFound)
 			{
-				text = text.Substring(2, text.Length - 2);
+				missing = missing.Substring(2, missing.Length - 2);
 				MessageBox.Show(string.Concat(new string[]
 				{
 					SparkEditLang.SelectedFolder," ",
 					MF.DirPath," ",
 					SparkEditLang.NoFile,"\r",
-					text,"."
+					missing,"."
 				}), SparkEditLang.NameProg, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
@@ -486,19 +473,19 @@ namespace SparkEdit
 		}
 		private void ReplaceWinToUnix(string filename, string tag)
 		{
-			string text = string.Empty;
+			string content = string.Empty;
 			using (StreamReader streamReader = File.OpenText(filename))
 			{
-				text = streamReader.ReadToEnd();
+				content = streamReader.ReadToEnd();
 			}
-			text = text.Replace("\r\n", "\n");
-			if (text.IndexOf(tag) != -1)
+			content = content.Replace("\r\n", "\n");
+			if (content.IndexOf(tag) != -1)
 			{
-				text = text.Insert(text.IndexOf(tag) + tag.Length, "\n");
+				content = content.Insert(content.IndexOf(tag) + tag.Length, "\n");
 			}
 			using (StreamWriter streamWriter = new StreamWriter(filename))
 			{
-				streamWriter.Write(text);
+				streamWriter.Write(content);
 			}
 		}
 		private void RootAttrFill(XmlDocument xmlDoc, string tablename, string prefix = "")
@@ -529,11 +516,9 @@ namespace SparkEdit
 			{
 				prefix = "_" + prefix.ToLower();
 			}
-			MF.TableMaket[] tMaket = this.TMaket;
-			for (int i = 0; i < tMaket.Length; i++)
+			foreach (MF.TableMaket tableMaket in this.TMaket)
 			{
-				MF.TableMaket tableMaket = tMaket[i];
-				if (!(tableMaket.tablename != tablename + prefix))
+				if (tableMaket.tablename == tablename + prefix)
 				{
 					if (tableMaket.columns.IndexOf(columnname) != -1)
 					{
@@ -572,23 +557,23 @@ namespace SparkEdit
 					}
 					if (tablename == "sat")
 					{
-						using (DataView dataView2 = new DataView(this.dataSet.Tables["transponder"]))
+						using (DataView tpView = new DataView(this.dataSet.Tables["transponder"]))
 						{
 							if (prefix != string.Empty)
 							{
-								dataView2.RowFilter = "sat_key= '" + dataRowView["sat_key"].ToString() + "' AND prefix = '" + prefix + "'";
+								tpView.RowFilter = "sat_key= '" + dataRowView["sat_key"].ToString() + "' AND prefix = '" + prefix + "'";
 							}
-							foreach (System.Data.DataRowView dataRowView2 in dataView2)
+							foreach (System.Data.DataRowView tpRowView in tpView)
 							{
-								XmlNode xmlNode2 = xmlDoc.CreateElement("transponder");
-								xmlNode.AppendChild(xmlNode2);
-								foreach (System.Data.DataColumn dataColumn2 in dataView2.Table.Columns)
+								XmlNode tpNode = xmlDoc.CreateElement("transponder");
+								xmlNode.AppendChild(tpNode);
+								foreach (System.Data.DataColumn tpColumn in tpView.Table.Columns)
 								{
-									if (this.ContainsColumn("transponder", dataColumn2.ColumnName, prefix))
+									if (this.ContainsColumn("transponder", tpColumn.ColumnName, prefix))
 									{
-										XmlAttribute xmlAttribute2 = xmlDoc.CreateAttribute(dataColumn2.ColumnName);
-										xmlAttribute2.Value = dataRowView2[dataColumn2.ColumnName].ToString();
-										xmlNode2.Attributes.Append(xmlAttribute2);
+										XmlAttribute tpAttribute = xmlDoc.CreateAttribute(tpColumn.ColumnName);
+										tpAttribute.Value = tpRowView[tpColumn.ColumnName].ToString();
+										tpNode.Attributes.Append(tpAttribute);
 									}
 								}
 							}
@@ -597,20 +582,20 @@ namespace SparkEdit
 					}
 					if ((tablename == "favTV_FAV" || tablename == "favRadio_FAV") && addtablename != "")
 					{
-						using (DataView dataView3 = new DataView(this.dataSet.Tables[addtablename]))
+						using (DataView progView = new DataView(this.dataSet.Tables[addtablename]))
 						{
-							dataView3.RowFilter = "fav_Id=" + dataRowView["fav_Id"].ToString();
-							foreach (System.Data.DataRowView dataRowView3 in dataView3)
+							progView.RowFilter = "fav_Id=" + dataRowView["fav_Id"].ToString();
+							foreach (System.Data.DataRowView progRowView in progView)
 							{
-								XmlNode xmlNode3 = xmlDoc.CreateElement("prog");
-								xmlNode.AppendChild(xmlNode3);
-								foreach (System.Data.DataColumn dataColumn3 in dataView3.Table.Columns)
+								XmlNode progNode = xmlDoc.CreateElement("prog");
+								xmlNode.AppendChild(progNode);
+								foreach (System.Data.DataColumn progColumn in progView.Table.Columns)
 								{
-									if (!("fav_Id" == dataColumn3.ColumnName.ToString()))
+									if ("fav_Id" != progColumn.ColumnName)
 									{
-										XmlAttribute xmlAttribute3 = xmlDoc.CreateAttribute(dataColumn3.ColumnName.ToString());
-										xmlAttribute3.Value = dataRowView3[dataColumn3.ColumnName.ToString()].ToString();
-										xmlNode3.Attributes.Append(xmlAttribute3);
+										XmlAttribute progAttribute = xmlDoc.CreateAttribute(progColumn.ColumnName);
+										progAttribute.Value = progRowView[progColumn.ColumnName].ToString();
+										progNode.Attributes.Append(progAttribute);
 									}
 								}
 							}
@@ -621,89 +606,86 @@ namespace SparkEdit
 		}
 		private void SaveXML(bool flClose = false)
 		{
-			int num = -1;
+			int columnIndex = -1;
 			if (this.dgv.SelectedRows.Count > 0)
 			{
-				num = this.dgv.CurrentCell.ColumnIndex;
+				columnIndex = this.dgv.CurrentCell.ColumnIndex;
 			}
-			int[] array = null;
+			int[] selectedRows = null;
 			if (this.dgv.SelectedRows.Count > 1)
 			{
-				array = this.SelectedRowsIndex();
+				selectedRows = this.SelectedRowsIndex();
 			}
-			string text = MF.DirPath + "/sat.xml";
-			string text2 = MF.DirPath + "/sat_t.xml";
-			string text3 = MF.DirPath + "/sat_c.xml";
-			string text4 = MF.DirPath + "/tv_prog.xml";
-			string text5 = MF.DirPath + "/radio_prog.xml";
-			string text6 = MF.DirPath + "/tv_fav.xml";
-			string text7 = MF.DirPath + "/radio_fav.xml";
+			string satFile = MF.DirPath + "/sat.xml";
+			string terFile = MF.DirPath + "/sat_t.xml";
+			string cableFile = MF.DirPath + "/sat_c.xml";
+			string tvProgFile = MF.DirPath + "/tv_prog.xml";
+			string radioProgFile = MF.DirPath + "/radio_prog.xml";
+			string tvFavFile = MF.DirPath + "/tv_fav.xml";
+			string radioFavFile = MF.DirPath + "/radio_fav.xml";
 			this.dataSet.AcceptChanges();
 			XmlDocument xmlDocument = new XmlDocument();
-			string[] array2 = new string[]
+			string[] satFiles = new string[]
 			{
-				text,
+				satFile,
 				"S",
-				text2,
+				terFile,
 				"T",
-				text3,
+				cableFile,
 				"C"
 			};
-			byte b = 2;
-			for (byte b2 = 0; b2 <= 2; b2 += 1)
+			for (int i = 0; i < satFiles.Length; i += 2)
 			{
-				if (File.Exists(array2[(int)(b * b2)]))
+				if (File.Exists(satFiles[i]))
 				{
-					xmlDocument.Load(array2[(int)(b * b2)]);
+					xmlDocument.Load(satFiles[i]);
 					xmlDocument.DocumentElement.RemoveAll();
-					this.RootAttrFill(xmlDocument, "satellites", array2[(int)(b * b2 + 1)]);
-					this.CreateElements(xmlDocument, "sat", "", "", array2[(int)(b * b2 + 1)]);
-					xmlDocument.Save(array2[(int)(b * b2)]);
-					this.ReplaceWinToUnix(array2[(int)(b * b2)], "</satellites>");
+					this.RootAttrFill(xmlDocument, "satellites", satFiles[i + 1]);
+					this.CreateElements(xmlDocument, "sat", "", "", satFiles[i + 1]);
+					xmlDocument.Save(satFiles[i]);
+					this.ReplaceWinToUnix(satFiles[i], "</satellites>");
 				}
 			}
-			xmlDocument.Load(text4);
+			xmlDocument.Load(tvProgFile);
 			xmlDocument.DocumentElement.RemoveAll();
 			this.RootAttrFill(xmlDocument, "programsTV", "");
 			this.CreateElements(xmlDocument, "progTV", "prog", "", "");
-			xmlDocument.Save(text4);
-			this.ReplaceWinToUnix(text4, "</programs>");
-			xmlDocument.Load(text5);
+			xmlDocument.Save(tvProgFile);
+			this.ReplaceWinToUnix(tvProgFile, "</programs>");
+			xmlDocument.Load(radioProgFile);
 			xmlDocument.DocumentElement.RemoveAll();
 			this.RootAttrFill(xmlDocument, "programsRadio", "");
 			this.CreateElements(xmlDocument, "progRadio", "prog", "", "");
-			xmlDocument.Save(text5);
-			this.ReplaceWinToUnix(text5, "</programs>");
-			xmlDocument.Load(text6);
+			xmlDocument.Save(radioProgFile);
+			this.ReplaceWinToUnix(radioProgFile, "</programs>");
+			xmlDocument.Load(tvFavFile);
 			xmlDocument.DocumentElement.RemoveAll();
 			this.RootAttrFill(xmlDocument, "favouritesTV_FAV", "");
 			this.CreateElements(xmlDocument, "favTV_FAV", "fav", "progTV_FAV", "");
-			xmlDocument.Save(text6);
-			this.ReplaceWinToUnix(text6, "</favourites>");
-			xmlDocument.Load(text7);
+			xmlDocument.Save(tvFavFile);
+			this.ReplaceWinToUnix(tvFavFile, "</favourites>");
+			xmlDocument.Load(radioFavFile);
 			xmlDocument.DocumentElement.RemoveAll();
 			this.RootAttrFill(xmlDocument, "favouritesRadio_FAV", "");
 			this.CreateElements(xmlDocument, "favRadio_FAV", "fav", "progRadio_FAV", "");
-			xmlDocument.Save(text7);
-			this.ReplaceWinToUnix(text7, "</favourites>");
+			xmlDocument.Save(radioFavFile);
+			this.ReplaceWinToUnix(radioFavFile, "</favourites>");
 			if (!flClose)
 			{
 				this.mSave.Enabled = false;
 				this.Modified = false;
-				if (array != null)
+				if (selectedRows != null)
 				{
 					this.dgv.ClearSelection();
-					int[] array3 = array;
-					for (int num2 = 0; num2 < array3.Length; num2++)
+					foreach (int index in selectedRows)
 					{
-						int num3 = array3[num2];
-						this.dgv.Rows[num3].Selected = true;
+						this.dgv.Rows[index].Selected = true;
 					}
 					return;
 				}
-				if (num >= 0)
+				if (columnIndex >= 0)
 				{
-					this.dgv.CurrentCell = this.dgv.Rows[this.dgv.CurrentRow.Index].Cells[num];
+					this.dgv.CurrentCell = this.dgv.Rows[this.dgv.CurrentRow.Index].Cells[columnIndex];
 				}
 			}
 		}
