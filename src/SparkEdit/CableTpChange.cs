@@ -32,7 +32,7 @@ namespace SparkEdit
 
         private void frequency_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != (Char)8) e.Handled = true;
+            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back) e.Handled = true;
         }
 
         private void Changed(object sender, EventArgs e)

@@ -645,9 +645,8 @@ namespace SparkEdit
             }
             if (current.Y >= 0) dgv.CurrentCell = dgv[current.X, indexs.Length > 0 ? indexs[0] : current.Y]; // Mono не восстанавливает текущую ячейку после перезаполнения таблицы
             dgv.ClearSelection();
-            foreach (int num in indexs)
+            foreach (int index in indexs)
             {
-                int index = num;
                 dgv.Rows[index].Selected = true;
             }
             dgv.FirstDisplayedScrollingRowIndex = fdsri;

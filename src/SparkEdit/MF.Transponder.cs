@@ -23,9 +23,9 @@ namespace SparkEdit
                 {            
                     string[] tg = GetTag(tvServices.SelectedNode.Parent.Tag.ToString());
 
-                    DataRow row = ((DataRow)dataSet.Tables["transponder"].Select(
+                    DataRow row = dataSet.Tables["transponder"].Select(
                                            "tp_key = '" + tpchange.tp_key.Text + "' AND " +
-                                           "sat_key = '" + tg[1] + "' AND prefix = '" + tg[0] + "'")[0]);
+                                           "sat_key = '" + tg[1] + "' AND prefix = '" + tg[0] + "'")[0];
 
                     row["frequency"] = tpchange.frequency.Text.Trim();
 

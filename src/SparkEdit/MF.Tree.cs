@@ -118,7 +118,7 @@ namespace SparkEdit
                         }
                         finally
                         {
-                            if (satchange != null) ((IDisposable)satchange).Dispose();
+                            if (satchange != null) satchange.Dispose();
                         }
                     }
                     else if (tvServices.SelectedNode.Parent == nodeTer)
@@ -138,7 +138,7 @@ namespace SparkEdit
                         }
                         finally
                         {
-                            if (tpchange != null) ((IDisposable)tpchange).Dispose();
+                            if (tpchange != null) tpchange.Dispose();
                         }
                     }
                     else if (tvServices.SelectedNode.Parent == nodeCable)
@@ -161,7 +161,7 @@ namespace SparkEdit
                         }
                         finally
                         {
-                            if (tpchange != null) ((IDisposable)tpchange).Dispose();
+                            if (tpchange != null) tpchange.Dispose();
                         }
                     }
                 }
@@ -184,7 +184,7 @@ namespace SparkEdit
                     }
                     finally
                     {
-                        if (tpchange != null) ((IDisposable)tpchange).Dispose();
+                        if (tpchange != null) tpchange.Dispose();
                     }
                 }
             }
@@ -208,7 +208,7 @@ namespace SparkEdit
                         satchange.ShowDialog();
                         if (satchange.DialogResult == DialogResult.OK) SaveSat(satchange);
                     }
-                    finally { if (satchange != null) ((IDisposable)satchange).Dispose(); }
+                    finally { if (satchange != null) satchange.Dispose(); }
                 }
                 else if ((tvServices.SelectedNode.Level == 2 && tvServices.SelectedNode.Parent == nodeSat) || (tvServices.SelectedNode.Level == 3 && tvServices.SelectedNode.Parent.Parent == nodeSat))
                 {
@@ -231,7 +231,7 @@ namespace SparkEdit
                     }
                     finally
                     {
-                        if (tpchange != null) ((IDisposable)tpchange).Dispose();
+                        if (tpchange != null) tpchange.Dispose();
 
                     }
                 }//sat -tp
@@ -256,7 +256,7 @@ namespace SparkEdit
                     }
                     finally
                     {
-                        if (tpchange != null) ((IDisposable)tpchange).Dispose();
+                        if (tpchange != null) tpchange.Dispose();
 
                     }
                 }//ter -tp
@@ -281,7 +281,7 @@ namespace SparkEdit
                     }
                     finally
                     {
-                        if (tpchange != null) ((IDisposable)tpchange).Dispose();
+                        if (tpchange != null) tpchange.Dispose();
                     }
                 }//end else ter да кабель -tp
             }//if Insert
