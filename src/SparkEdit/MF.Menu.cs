@@ -122,22 +122,22 @@ namespace SparkEdit
             if (IncSearch.Text == string.Empty)
                 return false;
             string columnName = dgv.CurrentCell.OwningColumn.Name;
-            bool flagDelete = false;
+            bool found = false;
             int i = dgv.CurrentRow.Index + index;
             for (; i < dgv.RowCount; i++)
             {
                 if (dgv[columnName, i].Value.ToString().ToLower().IndexOf(IncSearch.Text.ToLower()) == 0)
                 {
-                    flagDelete = true;
+                    found = true;
                     break;
                 }
             }
-            if (flagDelete)
+            if (found)
             {
                 dgv.CurrentCell = dgv[columnName, i];
                 dgv_SelectionChanged(null, null);
             }
-            return flagDelete;
+            return found;
         }
 
         private void IncSearch_TextChanged(object sender, EventArgs e)
@@ -561,7 +561,7 @@ namespace SparkEdit
 
         private void SortServices(string IDsort)
         {
-            int fdsri = dgv.FirstDisplayedScrollingRowIndex;
+            int firstDisplayedRow = dgv.FirstDisplayedScrollingRowIndex;
             int[] indexs = SelectedRowsIndex();
             Point current = dgv.CurrentCellAddress;
             int count = 0;
@@ -649,7 +649,7 @@ namespace SparkEdit
             {
                 dgv.Rows[index].Selected = true;
             }
-            dgv.FirstDisplayedScrollingRowIndex = fdsri;
+            dgv.FirstDisplayedScrollingRowIndex = firstDisplayedRow;
             Changed();
             ProgressBarStop();
         }
@@ -664,7 +664,7 @@ namespace SparkEdit
             SortServices("TP");
         }
 
-        private void SetCurrenLanguageButtonChecked()
+        private void SetCurrentLanguageButtonChecked()
         {
             foreach (ToolStripMenuItem item in tsdd_Lang.DropDownItems)
             {
@@ -674,9 +674,9 @@ namespace SparkEdit
 
         private void ChangeLanguage(string lang)
         {
-            CultureInfo OldCI = System.Globalization.CultureInfo.GetCultureInfo(lang);
-            tsdd_Lang.Text = char.ToUpper(OldCI.NativeName[0]) + OldCI.NativeName.Substring(1);
-            SetCurrenLanguageButtonChecked();
+            CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo(lang);
+            tsdd_Lang.Text = char.ToUpper(culture.NativeName[0]) + culture.NativeName.Substring(1);
+            SetCurrentLanguageButtonChecked();
             Properties.Settings.Default.w_lang = lang;
             Properties.Settings.Default.Save();
             if (Language != lang)

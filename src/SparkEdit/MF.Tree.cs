@@ -293,11 +293,11 @@ namespace SparkEdit
                     Msg = SparkEditLang.tDelSat + " " + tvServices.SelectedNode.Text + "?";
                     if (MessageBox.Show(Msg, SparkEditLang.NameProg, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        bool resError = false;
+                        bool removed = false;
                         string[] split = GetTag(tvServices.SelectedNode.Tag.ToString());
                         DataRow dr = dataSet.Tables["sat"].Select("prefix = '" + split[0] + "' AND sat_key = '" + split[1] + "'")[0];
-                        dataSet.Tables["sat"].Rows.Remove(dr); resError = true;
-                        if (resError)
+                        dataSet.Tables["sat"].Rows.Remove(dr); removed = true;
+                        if (removed)
                         {
                             if (tvServices.SelectedNode.Index + 1 != tvServices.SelectedNode.Parent.GetNodeCount(false) || tvServices.SelectedNode.PrevNode == null)
                                 tvServices.SelectedNode.Remove();
@@ -460,9 +460,9 @@ namespace SparkEdit
             else
             {
                 split = GetTag(tvServices.SelectedNode.Tag.ToString());
-                string b = columnname + " = '" + split[1] + "'";
-                if (split[0] != string.Empty) b += " AND prefix = '" + split[0] + "'";
-                Row1 = dt.Rows.IndexOf(dt.Select(b)[0]);//номер в текущей удаляемой строке
+                string filter = columnname + " = '" + split[1] + "'";
+                if (split[0] != string.Empty) filter += " AND prefix = '" + split[0] + "'";
+                Row1 = dt.Rows.IndexOf(dt.Select(filter)[0]);//номер в текущей удаляемой строке
             }
             while (true)//повторяем для избранных
             {
@@ -502,13 +502,13 @@ namespace SparkEdit
             TreeNodeCollection tnc;
             if (tvServices.SelectedNode.Parent != null) tnc = tvServices.SelectedNode.Parent.Nodes;
             else tnc = tvServices.Nodes;
-            int f1 = tvServices.SelectedNode.Index; //текущая позиция
-            int f2;
-            if (NextRow == -1) f2 = tvServices.SelectedNode.PrevNode.Index;
-            else f2 = tvServices.SelectedNode.NextNode.Index;
+            int oldIndex = tvServices.SelectedNode.Index; //текущая позиция
+            int newIndex;
+            if (NextRow == -1) newIndex = tvServices.SelectedNode.PrevNode.Index;
+            else newIndex = tvServices.SelectedNode.NextNode.Index;
             TreeNode tn = tvServices.SelectedNode;
-            tnc.RemoveAt(f1);//отображ табли
-            tnc.Insert(f2, tn);//отображ таб
+            tnc.RemoveAt(oldIndex);//отображ табли
+            tnc.Insert(newIndex, tn);//отображ таб
             tvServices.SelectedNode = tn;
             ServiceOnRule();
             Changed();

@@ -61,9 +61,9 @@ namespace SparkEdit
             {
                 if (DialogResult != DialogResult.OK)
                 {
-                    DialogResult f = MessageBox.Show(SparkEditLang.SaveChangesRequest, "Sat " + NameForm, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
-                    if (f == DialogResult.Cancel) e.Cancel = true;
-                    else if (f == DialogResult.Yes) save = true;
+                    DialogResult answer = MessageBox.Show(SparkEditLang.SaveChangesRequest, "Sat " + NameForm, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
+                    if (answer == DialogResult.Cancel) e.Cancel = true;
+                    else if (answer == DialogResult.Yes) save = true;
                 }
                 else save = true;
             }
