@@ -13,7 +13,7 @@ namespace SparkEdit.Tests
         static string[] Elements(string file) => XDocument.Load(file).Descendants().Select(e => e.Name + " " + Attrs(e)).ToArray();
         static string[] Files = { "sat.xml", "sat_t.xml", "sat_c.xml", "tv_prog.xml", "radio_prog.xml", "tv_fav.xml", "radio_fav.xml" };
 
-        [Fact] // job 2: a missing required file
+        [Fact] // a missing required file
         public void OpenWithoutTvFavSaysNoFile()
         {
             string dir = Ui.Data(d => File.Delete(Path.Combine(d, "tv_fav.xml")));
@@ -24,7 +24,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 2: equal transponders are merged, their services moved to the one kept
+        [Fact] // equal transponders are merged, their services moved to the one kept
         public void OpenMergesDuplicateTransponders()
         {
             string dir = Ui.Data(d =>
@@ -44,7 +44,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 3
+        [Fact]
         public void TreeAndFiltersNarrowTheGrid()
         {
             MF mf = Ui.Open();
@@ -88,7 +88,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 4
+        [Fact]
         public void TypingSearchesNamesAndF3FindsTheNext()
         {
             MF mf = Ui.Open();
@@ -105,7 +105,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 13
+        [Fact]
         public void SaveWritesBackEveryAttributeAndARename()
         {
             string dir = Ui.Data();
@@ -124,7 +124,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 13: the optional lists are written only where they were
+        [Fact] // the optional lists are written only where they were
         public void SaveDoesNotCreateMissingTerrestrialOrCableLists()
         {
             string dir = Ui.Data(d => { File.Delete(Path.Combine(d, "sat_t.xml")); File.Delete(Path.Combine(d, "sat_c.xml")); File.WriteAllText(Path.Combine(d, "tv_prog.xml"), File.ReadAllText(Path.Combine(d, "tv_prog.xml")).Replace("sat_type=\"T\"", "sat_type=\"S2\"").Replace("sat_type=\"C\"", "sat_type=\"S2\"")); });
@@ -135,7 +135,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 14
+        [Fact]
         public void SortByNameAndByTransponder()
         {
             MF mf = Ui.Open();
@@ -159,7 +159,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 15
+        [Fact]
         public void ImportDreamboxSatellitesAddsSatellitesAndTransponders()
         {
             string file = Path.Combine(Ui.Data(), "satellites.xml");

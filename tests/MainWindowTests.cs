@@ -8,7 +8,7 @@ namespace SparkEdit.Tests
 {
     public class MainWindowTests
     {
-        [Fact] // job 1
+        [Fact]
         public void StartShowsTheMainWindowAndStoresItsPlaceOnClosing()
         {
             Settings.Default.w_lang = "ru";
@@ -35,7 +35,7 @@ namespace SparkEdit.Tests
             Assert.Equal(new Point(70, 60), Settings.Default.w_location);
         }
     
-        [Fact] // job 18
+        [Fact]
         public void EnglishStartAndSwitchBackToRussian()
         {
             Settings.Default.w_lang = "en";

@@ -18,7 +18,7 @@ namespace SparkEdit.Tests
         static string[] Files(MF mf) => Directory.GetFiles(Picons(mf)).Select(Path.GetFileName).OrderBy(f => f).ToArray();
         static Size SizeOf(string file) { using (var i = Image.FromFile(file)) return i.Size; }
 
-        [Fact] // job 16: radio picons are kept whichever tab is shown
+        [Fact] // radio picons are kept whichever tab is shown
         public void DeleteUnusedKeepsEveryUsedPicon()
         {
             MF mf = Ui.Open();
@@ -31,7 +31,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 16
+        [Fact]
         public void ResizeBringsPiconsToTheReceiversSize()
         {
             MF mf = Ui.Open();
@@ -52,7 +52,7 @@ namespace SparkEdit.Tests
             return zip;
         }
 
-        [Fact] // job 16
+        [Fact]
         public void ImportFromZipForAllServicesAndForFavourites()
         {
             MF mf = Ui.Open();
@@ -69,7 +69,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 17
+        [Fact]
         public void PrintWritesTheShownServices()
         {
             MF mf = Ui.Open();
@@ -84,7 +84,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 21
+        [Fact]
         public void StringToCookieContainerSplitsAtTheFirstEqualsSign()
         {
             var cc = MF.StringToCookieContainer("example.org", "a=1; token=x=y");

@@ -21,7 +21,7 @@ namespace SparkEdit.Tests
             }
         });
 
-        [Fact] // job 10
+        [Fact]
         public void AddEditDeleteAndMoveSatellites()
         {
             MF mf = Ui.Open();
@@ -52,7 +52,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 11
+        [Fact]
         public void AddEditDeleteMoveAndSortSatelliteTransponders()
         {
             MF mf = Ui.Open();
@@ -83,7 +83,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 12
+        [Fact]
         public void TerrestrialAndCableTransponders()
         {
             MF mf = Ui.Open();
@@ -116,7 +116,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // jobs 19, 20
+        [Fact]
         public void AboutAndExitWithTheSaveQuestion()
         {
             string dir = Ui.Data();

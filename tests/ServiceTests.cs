@@ -14,7 +14,7 @@ namespace SparkEdit.Tests
         static string Cell(MF mf, string table, string service_key, string column) => Table(mf, table).Select("service_key = '" + service_key + "'")[0][column].ToString();
         static string[] Fav(MF mf, string fav_Id) => Table(mf, "detailTV_FAV").Select("fav_Id = " + fav_Id).Select(r => r["name"].ToString()).ToArray();
 
-        [Fact] // job 5
+        [Fact]
         public void EditServiceSavesFieldsToListAndFavouritesAndWritesItsPicon()
         {
             MF mf = Ui.Open();
@@ -41,7 +41,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 6
+        [Fact]
         public void DeleteFromListAndFromAFavouritesGroup()
         {
             MF mf = Ui.Open();
@@ -64,7 +64,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 7
+        [Fact]
         public void MoveServicesInListAndInGroup()
         {
             MF mf = Ui.Open();
@@ -83,7 +83,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 8
+        [Fact]
         public void LockAndSkipTheSelectedServicesAlsoInFavourites()
         {
             MF mf = Ui.Open();
@@ -98,7 +98,7 @@ namespace SparkEdit.Tests
             Ui.Close(mf);
         }
 
-        [Fact] // job 9
+        [Fact]
         public void FavouritesAddKeepMixedStateRenameAndMoveGroups()
         {
             MF mf = Ui.Open();
