@@ -617,7 +617,7 @@ namespace SparkEdit
             //здесь должны опрделить поляризацию,
             if (rowTp["polarization"].ToString() == "V" || rowTp["polarization"].ToString() == "v" || rowTp["polarization"].ToString() == "R" || rowTp["polarization"].ToString() == "r") hl = 1;
             result += hl.ToString() + "_";
-            result += Convert.ToString(Convert.ToInt32(SID.ToString()), 16).ToUpper() + ".jpg";//hex for SID
+            result += Convert.ToString(Convert.ToInt32(SID), 16).ToUpper() + ".jpg";//hex for SID
             return result;
 
         }

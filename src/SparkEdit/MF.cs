@@ -400,20 +400,20 @@ namespace SparkEdit
             string val_first_sat = "";
             foreach (DataColumn column in dataSet.Tables["sat"].Columns)
             {
-                if (row[column.ColumnName.ToString()].ToString() == String.Empty)
+                if (row[column.ColumnName].ToString() == String.Empty)
                 {
-                    if (dataSet.Tables["sat"].Rows.Count > 0) val_first_sat = dataSet.Tables["sat"].Rows[0][column.ColumnName.ToString()].ToString();
+                    if (dataSet.Tables["sat"].Rows.Count > 0) val_first_sat = dataSet.Tables["sat"].Rows[0][column.ColumnName].ToString();
                     else
                     {
-                        if (column.ColumnName.ToString().IndexOf("sat_type") == 0) val_first_sat = "S2";
-                        else if (column.ColumnName.ToString().IndexOf("tuner_type_idex") == 0) val_first_sat = "1";
-                        else if (column.ColumnName.ToString().IndexOf("v12") == 0) val_first_sat = "OFF";
-                        else if (column.ColumnName.ToString().IndexOf("unicable_channel") == 0) val_first_sat = "1";
-                        else if (column.ColumnName.ToString().IndexOf("unicable_freq") == 0) val_first_sat = "1076";
-                        else if (column.ColumnName.ToString().IndexOf("unicable_sat") == 0) val_first_sat = "0";
+                        if (column.ColumnName.IndexOf("sat_type") == 0) val_first_sat = "S2";
+                        else if (column.ColumnName.IndexOf("tuner_type_idex") == 0) val_first_sat = "1";
+                        else if (column.ColumnName.IndexOf("v12") == 0) val_first_sat = "OFF";
+                        else if (column.ColumnName.IndexOf("unicable_channel") == 0) val_first_sat = "1";
+                        else if (column.ColumnName.IndexOf("unicable_freq") == 0) val_first_sat = "1076";
+                        else if (column.ColumnName.IndexOf("unicable_sat") == 0) val_first_sat = "0";
                         else val_first_sat = "0";
                     }
-                    row[column.ColumnName.ToString()] = val_first_sat;
+                    row[column.ColumnName] = val_first_sat;
                 }
             }
             row["prefix"] = "S"; 
