@@ -242,22 +242,8 @@ namespace SparkEdit
 				string message = SparkEditLang.FoundDuplicateTp + ":\n";
 				foreach (MF.DoubleRec doubleRec in duplicates)
 				{
-					DataRow[] satRows = this.dataSet.Tables["sat"].Select(string.Concat(new string[]
-					{
-						"sat_key = '",
-						doubleRec.Sat_key,
-						"' AND prefix = '",
-						doubleRec.Prefix,
-						"'"
-					}));
-					DataRow[] tpRows = this.dataSet.Tables["transponder"].Select(string.Concat(new string[]
-					{
-						"tp_key = '",
-						doubleRec.Dtp_key,
-						"' AND prefix = '",
-						doubleRec.Prefix,
-						"'"
-					}));
+					DataRow[] satRows = this.dataSet.Tables["sat"].Select("sat_key = '" + doubleRec.Sat_key + "' AND prefix = '" + doubleRec.Prefix + "'");
+					DataRow[] tpRows = this.dataSet.Tables["transponder"].Select("tp_key = '" + doubleRec.Dtp_key + "' AND prefix = '" + doubleRec.Prefix + "'");
 					message = message + satRows[0]["name"].ToString() + " " + this.GetTransponder(tpRows[0]) + " Index - " + doubleRec.Dtp_key + "\n";
 					for (int i = 1; i <= 2; i++)
 					{
@@ -270,14 +256,7 @@ namespace SparkEdit
 						{
 							tableName = "progRadio";
 						}
-						DataRow[] services = this.dataSet.Tables[tableName].Select(string.Concat(new string[]
-						{
-							"tp_key = '",
-							doubleRec.Dtp_key,
-							"' AND prefix = '",
-							doubleRec.Prefix,
-							"'"
-						}));
+						DataRow[] services = this.dataSet.Tables[tableName].Select("tp_key = '" + doubleRec.Dtp_key + "' AND prefix = '" + doubleRec.Prefix + "'");
 						foreach (DataRow service in services)
 						{
 							service["tp_key"] = doubleRec.Tp_key;
@@ -446,13 +425,7 @@ namespace SparkEdit
 			if (!allFound)
 			{
 				missing = missing.Substring(2, missing.Length - 2);
-				MessageBox.Show(string.Concat(new string[]
-				{
-					SparkEditLang.SelectedFolder," ",
-					MF.DirPath," ",
-					SparkEditLang.NoFile,"\r",
-					missing,"."
-				}), SparkEditLang.NameProg, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(SparkEditLang.SelectedFolder + " " + MF.DirPath + " " + SparkEditLang.NoFile + "\r" + missing + ".", SparkEditLang.NameProg, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			this.Modified = false;
