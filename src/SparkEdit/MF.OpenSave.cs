@@ -19,13 +19,12 @@ namespace SparkEdit
 			this.dataSet.Reset();
 			this.dataSet.DataSetName = "dataSet";
 			this.TMaket = new MF.TableMaket[0];
-			int filesRead = 0;
-			filesRead += this.XmlToTable("sat_t.xml", "satellites", "sat", "sat_key,name,sat_type,tuner_type_idex", "transponder", "tp_key,sat_key,frequency,band,channel_no", "_t");
-			filesRead += this.XmlToTable("sat_c.xml", "satellites", "sat", "sat_key,name,sat_type,tuner_type_idex", "transponder", "tp_key,sat_key,frequency,symbol_rate,modulation_mode", "_c");
-			filesRead += this.XmlToTable("sat.xml", "satellites", "sat", "sat_key,name,longitude,sat_type,tuner_type_idex,lnb,k22,v12,diseqc1.0,diseqc1.1,power,motor,UserFreq", "transponder", "tp_key,sat_key,transport_stream_id,original_network_id,frequency,symbol_rate,fec,modulation_mode,polarization", "");
-			filesRead += this.XmlToTable("tv_prog.xml", "programs", "prog", "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name", "", "", "TV");
-			filesRead += this.XmlToTable("radio_prog.xml", "programs", "prog", "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name", "", "", "Radio");
-			filesRead += this.XmlToTable("tv_fav.xml", "favourites", "fav", "name,block", "prog", "service_key", "TV_FAV");
+			this.XmlToTable("sat_t.xml", "satellites", "sat", "sat_key,name,sat_type,tuner_type_idex", "transponder", "tp_key,sat_key,frequency,band,channel_no", "_t");
+			this.XmlToTable("sat_c.xml", "satellites", "sat", "sat_key,name,sat_type,tuner_type_idex", "transponder", "tp_key,sat_key,frequency,symbol_rate,modulation_mode", "_c");
+			this.XmlToTable("sat.xml", "satellites", "sat", "sat_key,name,longitude,sat_type,tuner_type_idex,lnb,k22,v12,diseqc1.0,diseqc1.1,power,motor,UserFreq", "transponder", "tp_key,sat_key,transport_stream_id,original_network_id,frequency,symbol_rate,fec,modulation_mode,polarization", "");
+			this.XmlToTable("tv_prog.xml", "programs", "prog", "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name", "", "", "TV");
+			this.XmlToTable("radio_prog.xml", "programs", "prog", "sat_key,tp_key,service_key,tuner_type_idex,sat_type,service_id,pmt_pid,video_pid,audio_pid,pcr_pid,block,bskip,audio_lang,audio_type,video_type,provider,encrypt,hd,name", "", "", "Radio");
+			this.XmlToTable("tv_fav.xml", "favourites", "fav", "name,block", "prog", "service_key", "TV_FAV");
 			if (!this.dataSet.Tables["favTV_FAV"].Columns.Contains("fav_Id"))
 			{
 				this.CreateUniqueColumn("favTV_FAV", "fav_Id");
@@ -42,7 +41,7 @@ namespace SparkEdit
 			{
 				this.MaketRemoveColumn("progTV_FAV", "fav_Id");
 			}
-			filesRead += this.XmlToTable("radio_fav.xml", "favourites", "fav", "name,block", "prog", "service_key", "Radio_FAV");
+			this.XmlToTable("radio_fav.xml", "favourites", "fav", "name,block", "prog", "service_key", "Radio_FAV");
 			if (!this.dataSet.Tables["favRadio_FAV"].Columns.Contains("fav_Id"))
 			{
 				this.CreateUniqueColumn("favRadio_FAV", "fav_Id");
