@@ -21,21 +21,38 @@ namespace SparkEdit.Tests
             }
         });
 
+        static void TypeChar(TextBox box, int at, char c)
+        {
+            box.SelectionStart = at;
+            Ui.Call(box, "WndProc", Message.Create(box.Handle, 0x0102 /* WM_CHAR */, (IntPtr)c, IntPtr.Zero));
+        }
+
         [Fact]
         public void AddEditDeleteAndMoveSatellites()
         {
             MF mf = Ui.Open();
             Ui.Select(mf, "Сервисы", "Satellite");
-            Ui.Answer(Fill(("name", "")), Ui.Ok, Fill(("name", "Thor"), ("longitude", "5.0W")));
+            string typed = null;
+            Ui.Answer(Ui.Dialog(d =>
+            {
+                TextBox longitude = Ui.Get<TextBox>(d, "longitude");
+                longitude.Text = "5.0";
+                TypeChar(longitude, 1, 'W'); // refused inside the number
+                TypeChar(longitude, 3, 'w');
+                typed = longitude.Text;
+            }), Ui.Ok, Fill(("name", "Thor"), ("longitude", "5.0W")));
             Key(mf, Keys.Insert);
+            Assert.Equal("5.0W", typed);
             Assert.Contains("Название", Ui.Messages.Single());
             Assert.Equal("-50", Table(mf, "sat").Select("name = 'Thor'")[0]["longitude"]);
 
             Ui.Select(mf, "Сервисы", "Satellite", "Hot Bird");
             string shown = null;
-            Ui.Answer(Ui.Dialog(d => { shown = Ui.Get<TextBox>(d, "longitude").Text; Ui.Get<TextBox>(d, "name").Text = "Hot Bird 13E"; }));
+            Ui.Answer(Ui.Dialog(d => { shown = Ui.Get<TextBox>(d, "longitude").Text; Ui.Get<TextBox>(d, "longitude").Text = "1E3.0"; }),
+                Ui.Ok, Fill(("name", "Hot Bird 13E"), ("longitude", "13.0E")));
             Key(mf, Keys.Return);
             Assert.Equal("13.0E", shown);
+            Assert.Contains("Долгота ###.#E(W)", Ui.Messages.Single()); // the letter belongs at the end
             Assert.Equal("130", Table(mf, "sat").Select("name = 'Hot Bird 13E'")[0]["longitude"]);
 
             Ui.Select(mf, "Сервисы", "Satellite", "Amos");

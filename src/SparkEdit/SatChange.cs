@@ -214,6 +214,8 @@ namespace SparkEdit
                     e.Handled = true;
                 else if (PosRazdCel == longitude.SelectionStart - 1)
                     e.Handled = true;
+                else if (longitude.SelectionStart + longitude.SelectionLength < longitude.Text.Length)
+                    e.Handled = true;
             }
             if (e.Handled)
                 System.Media.SystemSounds.Beep.Play();
@@ -231,7 +233,7 @@ namespace SparkEdit
             {
                 int flagaPos;
                 flagaPos = PosFlagaDolgoty(longitude.Text);
-                if (flagaPos == -1 || flagaPos == 0)
+                if (flagaPos == -1 || flagaPos == 0 || flagaPos < value.Length - 1)
                 {
                     if (message == "")
                         message += SparkEditLang.FieldsNotFilled;
