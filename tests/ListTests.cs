@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -47,7 +49,13 @@ namespace SparkEdit.Tests
         [Fact]
         public void TreeAndFiltersNarrowTheGrid()
         {
-            MF mf = Ui.Open();
+            MF mf = Ui.Open(Ui.Data(d =>
+            {
+                string tv = Path.Combine(d, "tv_prog.xml");
+                File.WriteAllText(tv, File.ReadAllText(tv).Replace("video_pid=\"101\"", "video_pid=\"\""));
+                foreach (string picon in new[] { "0_0_0_82_2DF6_0_1.jpg", "0_0_0_DE8_2B84_0_F.jpg" })
+                    using (var b = new Bitmap(220, 132)) b.Save(Path.Combine(d, "picon", picon), ImageFormat.Jpeg);
+            }));
             Ui.Select(mf, "Сервисы", "Satellite", "Hot Bird");
             Assert.Equal(new[] { "Rai 1", "Euronews" }, Ui.Names(mf));
             Ui.Select(mf, "Сервисы", "Satellite", "Hot Bird", "10992 V 27500");
@@ -85,6 +93,14 @@ namespace SparkEdit.Tests
             Assert.Equal("SID 0001", Ui.Get<ToolStripStatusLabel>(mf, "tsSID").Text);
             Assert.Equal("VPID 0200", Ui.Get<ToolStripStatusLabel>(mf, "tsVPID").Text);
             Assert.Equal("APID 028A", Ui.Get<ToolStripStatusLabel>(mf, "tsAPID").Text);
+            Image picon = Ui.Get<PictureBox>(mf, "pbPicon").Image;
+            Assert.NotNull(picon);
+
+            Ui.Rows(mf, "Arutz"); // a service without a video PID
+            Assert.Equal("", Ui.Get<ToolStripStatusLabel>(mf, "tsVPID").Text);
+            Assert.Equal("APID 0066", Ui.Get<ToolStripStatusLabel>(mf, "tsAPID").Text);
+            Assert.NotNull(Ui.Get<PictureBox>(mf, "pbPicon").Image);
+            Assert.Throws<ArgumentException>(() => picon.Width); // the picon shown before is released
             Ui.Close(mf);
         }
 

@@ -509,13 +509,13 @@ namespace SparkEdit
                     rows = dataSet.Tables["transponder"].Select("prefix = '" + row["prefix"] + "' AND tp_key = '" + row["tp_key"].ToString() + "'");
                     tsInfoCh.Text = tsInfoCh.Text + "   " + GetTransponder(rows[0]) + "   " + rows[0]["fec"].ToString() + "   " + ModulationModeUS(rows[0]["modulation_mode"].ToString());
 
-                    if (dgv.CurrentRow.Cells["service_id"].Value != null) tsSID.Text = "SID " + StringToHex(dgv.CurrentRow.Cells["service_id"].Value.ToString());
+                    if (Convert.ToString(dgv.CurrentRow.Cells["service_id"].Value) != "") tsSID.Text = "SID " + StringToHex(dgv.CurrentRow.Cells["service_id"].Value.ToString());
                     else tsSID.Text = "";
 
-                    if (dgv.CurrentRow.Cells["video_pid"].Value != null) tsVPID.Text = "VPID " + StringToHex(dgv.CurrentRow.Cells["video_pid"].Value.ToString());
+                    if (Convert.ToString(dgv.CurrentRow.Cells["video_pid"].Value) != "") tsVPID.Text = "VPID " + StringToHex(dgv.CurrentRow.Cells["video_pid"].Value.ToString());
                     else tsVPID.Text = "";
 
-                    if (dgv.CurrentRow.Cells["audio_pid"].Value != null) tsAPID.Text = "APID " + StringToHex(dgv.CurrentRow.Cells["audio_pid"].Value.ToString());
+                    if (Convert.ToString(dgv.CurrentRow.Cells["audio_pid"].Value) != "") tsAPID.Text = "APID " + StringToHex(dgv.CurrentRow.Cells["audio_pid"].Value.ToString());
                     else tsAPID.Text = "";
                 }
                 else
@@ -527,6 +527,7 @@ namespace SparkEdit
                 }
             }
             catch { }
+            if (pbPicon.Image != null) pbPicon.Image.Dispose();
             if (dgv.SelectedRows.Count == 1 && !ProgressBar.Visible)
             {
                 try
