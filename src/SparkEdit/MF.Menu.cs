@@ -441,6 +441,7 @@ namespace SparkEdit
             float Top = (float)Rng.Top; //получаем координату левого верхнего угла ячейки
             float ImageWidth = Size10 * myImage.Width; //задаем ширину картинке на странице Excel
             float ImageHeight = Size10 * myImage.Height; //задаем высоту картинке на странице Excel
+            myImage.Dispose();
             //Выравнивание картинки по центру ячейки
             Left = Left + (float)Rng.Width / 2 - ImageWidth / 2; //координата левого верхнего угла картинке на странице Excel
             Top = Top + (float)Rng.Height / 2 - ImageHeight / 2; //координата левого верхнего угла картинке на странице Excel
