@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,7 +53,7 @@ namespace SparkEdit.Tests
                 string tv = Path.Combine(d, "tv_prog.xml");
                 File.WriteAllText(tv, File.ReadAllText(tv).Replace("video_pid=\"101\"", "video_pid=\"\""));
                 foreach (string picon in new[] { "0_0_0_82_2DF6_0_1.jpg", "0_0_0_DE8_2B84_0_F.jpg" })
-                    using (var b = new Bitmap(220, 132)) b.Save(Path.Combine(d, "picon", picon), ImageFormat.Jpeg);
+                    PiconTests.Jpg(Path.Combine(d, "picon", picon), 220, 132);
             }));
             Ui.Select(mf, "Сервисы", "Satellite", "Hot Bird");
             Assert.Equal(new[] { "Rai 1", "Euronews" }, Ui.Names(mf));

@@ -13,7 +13,7 @@ namespace SparkEdit.Tests
         const string Rai1 = "0_0_0_82_2AF0_1_1F44.jpg", Euronews = "0_0_0_82_2DF6_0_1.jpg", Arutz = "0_0_0_DE8_2B84_0_F.jpg",
             RadioUno = "0_0_1_82_2AF0_1_1F4A.jpg", Kol = "0_0_1_DE8_2B84_0_28.jpg";
 
-        static void Jpg(string file, int w, int h) { using (var b = new Bitmap(w, h)) b.Save(file, ImageFormat.Jpeg); }
+        internal static void Jpg(string file, int w, int h) { using (var b = new Bitmap(w, h)) b.Save(file, ImageFormat.Jpeg); }
         static string Picons(MF mf) => Ui.Get<string>(typeof(MF), "DirPathPic");
         static string[] Files(MF mf) => Directory.GetFiles(Picons(mf)).Select(Path.GetFileName).OrderBy(f => f).ToArray();
         static Size SizeOf(string file) { using (var i = Image.FromFile(file)) return i.Size; }
